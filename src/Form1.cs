@@ -12,7 +12,7 @@ namespace SP{
         byte[] tBuf=new byte[256];//串口发送数组
 
         bool updThreaRun=false;
-        System.Net.IPEndPoint serverEndPoint=new System.Net.IPEndPoint(System.Net.IPAddress.Parse("255.255.255.255"),1092);
+        System.Net.IPEndPoint serverEndPoint=new System.Net.IPEndPoint(System.Net.IPAddress.Parse(Environment.GetEnvironmentVariable("SP_DEVICE_ADDRESS")??"255.255.255.255"),1092);
         int NetDevNum=0;//网络设备数
         byte[] NetDevData=new byte[170*128];
 
@@ -550,7 +550,6 @@ namespace SP{
             int i=dataGridViewNetDev.SelectedRows[0].Index;//选中行号
             if(i<NetDevNum){
                 byte[] byteNetDevSet=NetDevData.Skip(i*170).Take(170).ToArray();
-                System.Net.IPEndPoint serverEndPoint= new System.Net.IPEndPoint(System.Net.IPAddress.Parse("255.255.255.255"), 1092);
                 byte[] sendNetDevPara=netDevSettiUpdat(byteNetDevSet);
                 udpClient.Send(sendNetDevPara, sendNetDevPara.Length, serverEndPoint);
                 display_byte(sendNetDevPara," eT: ");
@@ -693,7 +692,6 @@ namespace SP{
             if(cArray.Length>127){display_msg("Mqtt订阅主题名长度超过127");return;}
             for(int i=0;i<cArray.Length;i++)cmd[456+i]=(byte)cArray[i];
             //-----------------------------------------
-            System.Net.IPEndPoint serverEndPoint= new System.Net.IPEndPoint(System.Net.IPAddress.Parse("255.255.255.255"), 1092);
             udpClient.Send(cmd, cmd.Length, serverEndPoint);
             display_byte(cmd," eT: ");
         }
@@ -705,7 +703,6 @@ namespace SP{
             mac=getSelecDevMac();
             if(mac!=null){
                 for(int i=0;i<6;i++)sendByte[3+i]=mac[i];
-                System.Net.IPEndPoint serverEndPoint= new System.Net.IPEndPoint(System.Net.IPAddress.Parse("255.255.255.255"), 1092);
                 udpClient.Send(sendByte, sendByte.Length, serverEndPoint);
                 display_byte(sendByte," eT: ");
             }
@@ -725,7 +722,6 @@ namespace SP{
                 bByte[3+7]=(byte)(str.Length%256);
                 char[] cArray=str.ToArray();
                 for(int i=0;i<str.Length;i++)bByte[3+8+i]=(byte)cArray[i];
-                System.Net.IPEndPoint serverEndPoint= new System.Net.IPEndPoint(System.Net.IPAddress.Parse("255.255.255.255"), 1092);
                 udpClient.Send(bByte, bByte.Length, serverEndPoint);
                 display_byte(bByte," eT: ");
             }
