@@ -556,7 +556,7 @@ namespace SP{
             }
         }
         private void dataGridViewNetDev_SelectionChanged(object sender, EventArgs e){
-            if(dataGridViewNetDev.SelectedRows.Count>1)return;
+            if(dataGridViewNetDev.SelectedRows.Count!=1)return;
             if(NetDevNum!=0){
                 int i=dataGridViewNetDev.SelectedRows[0].Index;
                 netDevSettiDispl(NetDevData.Skip(i*170).Take(170).ToArray());
