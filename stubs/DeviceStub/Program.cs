@@ -77,7 +77,7 @@ namespace DeviceStub{
                     string[] f=cmd.Substring(6).TrimEnd('#').Split(',');
                     int addr=Convert.ToInt32(f[0],16),len=Convert.ToInt32(f[1],16);
                     if(addr+len>dev.eeprom.Length)return null;
-                    if(cmd[3]=='w'){
+                    if(cmd[4]=='w'){
                         for(int i=0;i<len;i++)dev.eeprom[addr+i]=Convert.ToByte(f[2].Substring(2*i,2),16);
                     }else text=BitConverter.ToString(dev.eeprom,addr,len).Replace('-',' ')+"\r\n";
                 }
