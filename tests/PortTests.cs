@@ -17,12 +17,9 @@ namespace SP.Tests{
         static string[] Titles(Form1 f){
             return new[]{"labelNet","labelMqtt","labelCOM","labelHttp"}.Select(n=>T(f,n)).ToArray();
         }
-        //直接给替身中的第一台设备发一个包并等应答
-        static void Put(int n,byte cmd,byte port,byte[] body){
-            byte[] p=new byte[12];
-            p[0]=83;p[1]=80;p[2]=cmd;p[3]=2;p[8]=1;p[9]=(byte)(body.Length>>8);p[10]=(byte)body.Length;p[11]=port;
-            if(cmd==0xF0)p=p.Take(11).ToArray();
-            p=p.Concat(body).ToArray();
+        //直接给替身中的第一台设备（MAC 020000000001）发一个包并等应答
+        static void Put(int n,byte cmd,byte[] tail){
+            byte[] p=new byte[]{83,80,cmd,2,0,0,0,0,1}.Concat(tail).ToArray();
             using(UdpClient u=new UdpClient(new IPEndPoint(IPAddress.Loopback,0))){
                 u.Client.ReceiveTimeout=2000;
                 u.Send(p,p.Length,"127.0.10."+n,1092);
@@ -43,8 +40,9 @@ namespace SP.Tests{
             At(168,"AB\r\n");
             At(200,"user");At(264,"pw");At(328,"up/3");At(456,"down/3");
             Form1 f=Device.Connect(6);
-            Put(6,10,2,s);
-            Put(6,0xF0,0,Encoding.ASCII.GetBytes("__eew:0460,0c,0000000000007804"+"70696E67"));
+            Put(6,10,new byte[]{0,0,2}.Concat(s).ToArray());
+            string heart="__eew:0460,0c,000000000000780470696E67";
+            Put(6,0xF0,new byte[]{0,(byte)heart.Length}.Concat(Encoding.ASCII.GetBytes(heart)).ToArray());
             f.ClickUntil("buttonRead3","命令成功");
             Assert.Contains("读取成功",f.Log());
             Assert.Equal(new[]{"MQTT_Client","115200","2bit","EVEN","7bit","自动发送","50","1500","AB\r\n"},
