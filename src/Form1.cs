@@ -642,7 +642,7 @@ namespace SP{
             }
             for(int i=0;i<str.Length-newSendLen;i++){
                 cmd[164+4+i]=str[i];
-                if(i==32){
+                if(i==31){
                     break;
                 }
             }

@@ -123,6 +123,20 @@ namespace SP.Tests{
         }
 
         [Fact]
+        public void AutoSendDataIsCutAt32BytesAndLeavesUserNameEmpty(){
+            Form1 f=Device.Connect(10);
+            f.Get<ComboBox>("comboBoxProtoType").SelectedIndex=4;
+            f.Get<ComboBox>("comboBoxUartUse").SelectedIndex=2;
+            Set(f,"textBoxLocalPort","1");
+            Set(f,"textBoxMqttUserName","");
+            Set(f,"textBoxAutoData","0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ");
+            f.ClickUntil("buttonWrite1","写入成功");
+            f.ClickUntil("buttonRead1","命令成功");
+            Assert.Equal("0123456789ABCDEFGHIJKLMNOPQRSTUV",T(f,"textBoxAutoData"));
+            Assert.Equal("",T(f,"textBoxMqttUserName"));
+        }
+
+        [Fact]
         public void OverlongMqttFieldsAreRefusedUnsent(){
             Form1 f=Device.Connect(9);
             f.Get<CheckBox>("checkBoxDispl").Checked=true;
