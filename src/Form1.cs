@@ -183,7 +183,7 @@ namespace SP{
         public string HexStringToString(String s){
             string str = "";
             char[] chars = s.ToCharArray();
-            for (int i = 0; i < s.Length; i++){
+            for (int i = 0; i+1 < s.Length; i++){
                 char c = (char)(true_value(chars[i]) << 4);
                 i++;
                 c += (char)true_value(chars[i]);
@@ -218,6 +218,7 @@ namespace SP{
         private byte true_value(char value){
             if (value <= '9' && value >= '0') return (byte)(value - '0');
             else if(value<='F'&&value>='A') return (byte)(value-'A'+10);
+            else if(value<='f'&&value>='a') return (byte)(value-'a'+10);
             else return 16;
         }
         public string hexStringDeletSpace(String s){
@@ -295,6 +296,7 @@ namespace SP{
                 System.Net.IPAddress ip;
                 try{
                     ip=(System.Net.IPAddress)System.Net.IPAddress.Parse(comboBoxLocalIP.Text);
+                    if(udpClient!=null)udpClient.Close();//关闭已停止的接收线程的端口
                     udpClient= new System.Net.Sockets.UdpClient(new System.Net.IPEndPoint(ip, 1092) );
                 }catch{
                     display_msg("网络异常");
@@ -312,6 +314,7 @@ namespace SP{
             try{
                 udpClient.Send(byteBuffer, byteBuffer.Length, serverEndPoint);
             }catch{
+                display_msg("网络异常");
                 threadNetFind.Abort();
                 udpClient.Close();
                 updThreaRun=false;
@@ -371,6 +374,7 @@ namespace SP{
             {
                 this.Invoke(new EventHandler(delegate
                 {
+                    updThreaRun=false;//接收已结束，再次搜索时重新开始
                     display_msg("搜索异常");
                 }));
             }
@@ -383,7 +387,7 @@ namespace SP{
                     Buffer.BlockCopy(rd,0,NetDevData,i*170,170);
                     //NetDevNum表示下一个可存放位置的标志，所以更新时先判断更新行是不是选定行
                     this.Invoke(new EventHandler(delegate{
-                        int row=dataGridViewNetDev.SelectedRows[0].Index;
+                        int row=dataGridViewNetDev.SelectedRows.Count==1?dataGridViewNetDev.SelectedRows[0].Index:-1;
                         if(row==i)netDevSettiDispl(rd);
                         dataGridViewUpdat(i,rd);
                     }));
@@ -546,7 +550,7 @@ namespace SP{
         }
 
         private void buttonDevNetSet_Click(object sender, EventArgs e){
-            if(dataGridViewNetDev.SelectedRows.Count>1)return;
+            if(dataGridViewNetDev.SelectedRows.Count!=1)return;
             int i=dataGridViewNetDev.SelectedRows[0].Index;//选中行号
             if(i<NetDevNum){
                 byte[] byteNetDevSet=NetDevData.Skip(i*170).Take(170).ToArray();
@@ -570,7 +574,7 @@ namespace SP{
         }
 
         private byte[] getSelecDevMac_2(){
-            if(dataGridViewNetDev.SelectedRows.Count>1){
+            if(dataGridViewNetDev.SelectedRows.Count!=1){
                 return null;
             }
             else{
@@ -585,7 +589,7 @@ namespace SP{
             }
         }
         private byte[] getSelecDevMac(){
-            if(dataGridViewNetDev.SelectedRows.Count>1){
+            if(dataGridViewNetDev.SelectedRows.Count!=1){
                 richTextBoxStatu.Text+="请只选中一个设备\r\n";
                 return null;
             }
@@ -637,7 +641,7 @@ namespace SP{
                 int len=str.Length;
                 if(len>4){
                     if(str[len-4]=='\\'&&str[len-3]=='r'){str[len-4]=0x0D;newSendLen++;}
-                    if(str[len-2]=='\\'&&str[len-1]=='n'){str[len-3]=0x0A;newSendLen++;}
+                    if(str[len-2]=='\\'&&str[len-1]=='n'){str[len-2-newSendLen]=0x0A;newSendLen++;}
                 }
             }
             for(int i=0;i<str.Length-newSendLen;i++){

@@ -100,6 +100,30 @@ namespace SP.Tests{
         }
 
         [Fact]
+        public void NoRowSelectedRefusesReadAndKeepsListening(){
+            Form1 f=Device.Connect(11);
+            f.Grid().ClearSelection();
+            f.Press("buttonDevNetSet");
+            f.Press("buttonRead1");
+            Assert.Contains("请只选中一个设备",f.Log());
+            f.Press("buttonNetSearc");
+            UI.Pump(()=>false,300);
+            Assert.DoesNotContain("搜索异常",f.Log());
+            f.Grid().Rows[0].Selected=true;
+            f.ClickUntil("buttonRead1","命令成功");
+        }
+
+        [Fact]
+        public void SearchListensAgainAfterAReplyFailed(){
+            Form1 f=Device.Connect(12);
+            f.Get<TextBox>("textBoxLocalPort").Text="1";
+            f.Get<TextBox>("textBoxHeartTime").Text="";
+            f.ClickUntil("buttonWrite1","搜索异常");
+            f.Press("buttonNetSearc");
+            f.ClickUntil("buttonRead1","命令成功");
+        }
+
+        [Fact]
         public void ReadWithoutDeviceAndSearchFromForeignAddressFail(){
             Form1 f=UI.Open();
             f.Get<CheckBox>("checkBoxDispl").Checked=true;

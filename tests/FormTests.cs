@@ -74,9 +74,15 @@ namespace SP.Tests{
             Assert.Equal("41 42 ",data.Text);
             data.Text="01 03 00 00 00 0A xx";
             Assert.Equal("01 03 00 00 00 0A C5 CD ",data.Text);
+            data.Text="01 03 00 00 00 0a xx";
+            Assert.Equal("01 03 00 00 00 0a C5 CD ",data.Text);
             data.Text="41 42 ";
             hex.Checked=false;
             Assert.Equal("AB",data.Text);
+            hex.Checked=true;
+            data.Text="41 4";
+            hex.Checked=false;
+            Assert.Equal("A",data.Text);
         }
 
         [Fact]

@@ -123,7 +123,7 @@ namespace SP.Tests{
         }
 
         [Fact]
-        public void AutoSendDataIsCutAt32BytesAndLeavesUserNameEmpty(){
+        public void AutoSendDataIsCutAt32BytesAndEscapesALoneNewline(){
             Form1 f=Device.Connect(10);
             f.Get<ComboBox>("comboBoxProtoType").SelectedIndex=4;
             f.Get<ComboBox>("comboBoxUartUse").SelectedIndex=2;
@@ -134,6 +134,10 @@ namespace SP.Tests{
             f.ClickUntil("buttonRead1","命令成功");
             Assert.Equal("0123456789ABCDEFGHIJKLMNOPQRSTUV",T(f,"textBoxAutoData"));
             Assert.Equal("",T(f,"textBoxMqttUserName"));
+            Set(f,"textBoxAutoData","ABC\\n");
+            f.ClickUntil("buttonWrite1","命令成功");
+            f.ClickUntil("buttonRead1","命令成功");
+            Assert.Equal("ABC\n",T(f,"textBoxAutoData"));
         }
 
         [Fact]
