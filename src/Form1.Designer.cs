@@ -41,7 +41,7 @@ namespace SP
             this.label6 = new System.Windows.Forms.Label();
             this.buttonDevNetSet = new System.Windows.Forms.Button();
             this.richTextBox3 = new System.Windows.Forms.RichTextBox();
-            this.buttonDefauSetti = new System.Windows.Forms.Button();
+            this.buttonDevRestart = new System.Windows.Forms.Button();
             this.textBoxDevName = new System.Windows.Forms.TextBox();
             this.textBoxDevSubMask = new System.Windows.Forms.TextBox();
             this.textBoxDevGateway = new System.Windows.Forms.TextBox();
@@ -50,24 +50,24 @@ namespace SP
             this.label68 = new System.Windows.Forms.Label();
             this.label67 = new System.Windows.Forms.Label();
             this.label66 = new System.Windows.Forms.Label();
-            this.radioButtonManuaIP = new System.Windows.Forms.RadioButton();
+            this.radioButtonManualIP = new System.Windows.Forms.RadioButton();
             this.radioButtonAutoIP = new System.Windows.Forms.RadioButton();
             this.panel19 = new System.Windows.Forms.Panel();
             this.button2 = new System.Windows.Forms.Button();
             this.buttonDevClear = new System.Windows.Forms.Button();
-            this.labelLocatIP = new System.Windows.Forms.Label();
+            this.labelLocalIP = new System.Windows.Forms.Label();
             this.dataGridViewNetDev = new System.Windows.Forms.DataGridView();
             this.Column27 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column28 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column29 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column30 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.buttonNetSearc = new System.Windows.Forms.Button();
+            this.buttonNetSearch = new System.Windows.Forms.Button();
             this.comboBoxLocalIP = new System.Windows.Forms.ComboBox();
-            this.richTextBoxStatu = new System.Windows.Forms.RichTextBox();
+            this.richTextBoxStatus = new System.Windows.Forms.RichTextBox();
             this.timerPoll = new System.Windows.Forms.Timer(this.components);
             this.timerUart = new System.Windows.Forms.Timer(this.components);
             this.button1 = new System.Windows.Forms.Button();
-            this.checkBoxDisplClear = new System.Windows.Forms.CheckBox();
+            this.checkBoxDisplayClear = new System.Windows.Forms.CheckBox();
             this.panel1 = new System.Windows.Forms.Panel();
             this.panel5 = new System.Windows.Forms.Panel();
             this.checkBoxHeartHEX = new System.Windows.Forms.CheckBox();
@@ -79,20 +79,20 @@ namespace SP
             this.labelHttp = new System.Windows.Forms.Label();
             this.textBoxHttpURL = new System.Windows.Forms.TextBox();
             this.label75 = new System.Windows.Forms.Label();
-            this.comboBoxHttpMetho = new System.Windows.Forms.ComboBox();
+            this.comboBoxHttpMethod = new System.Windows.Forms.ComboBox();
             this.label19 = new System.Windows.Forms.Label();
             this.panel7 = new System.Windows.Forms.Panel();
             this.labelMqtt = new System.Windows.Forms.Label();
-            this.textBoxPingPerio = new System.Windows.Forms.TextBox();
+            this.textBoxPingPeriod = new System.Windows.Forms.TextBox();
             this.label18 = new System.Windows.Forms.Label();
-            this.comboBoxSubscQ = new System.Windows.Forms.ComboBox();
+            this.comboBoxSubscribeQ = new System.Windows.Forms.ComboBox();
             this.label13 = new System.Windows.Forms.Label();
-            this.comboBoxPubliQ = new System.Windows.Forms.ComboBox();
+            this.comboBoxPublishQ = new System.Windows.Forms.ComboBox();
             this.label12 = new System.Windows.Forms.Label();
-            this.textBoxPubli = new System.Windows.Forms.TextBox();
+            this.textBoxPublish = new System.Windows.Forms.TextBox();
             this.label10 = new System.Windows.Forms.Label();
             this.label11 = new System.Windows.Forms.Label();
-            this.textBoxSubsc = new System.Windows.Forms.TextBox();
+            this.textBoxSubscribe = new System.Windows.Forms.TextBox();
             this.label7 = new System.Windows.Forms.Label();
             this.textBoxKey = new System.Windows.Forms.TextBox();
             this.textBoxMqttClientID = new System.Windows.Forms.TextBox();
@@ -121,9 +121,9 @@ namespace SP
             this.label17 = new System.Windows.Forms.Label();
             this.panel3 = new System.Windows.Forms.Panel();
             this.labelNet = new System.Windows.Forms.Label();
-            this.textBoxDestiPort = new System.Windows.Forms.TextBox();
+            this.textBoxDestinationPort = new System.Windows.Forms.TextBox();
             this.comboBoxProtoType = new System.Windows.Forms.ComboBox();
-            this.textBoxDesti = new System.Windows.Forms.TextBox();
+            this.textBoxDestination = new System.Windows.Forms.TextBox();
             this.label70 = new System.Windows.Forms.Label();
             this.textBoxLocalPort = new System.Windows.Forms.TextBox();
             this.label71 = new System.Windows.Forms.Label();
@@ -146,7 +146,7 @@ namespace SP
             this.buttonWrite3 = new System.Windows.Forms.Button();
             this.buttonWrite2 = new System.Windows.Forms.Button();
             this.panel4 = new System.Windows.Forms.Panel();
-            this.checkBoxDispl = new System.Windows.Forms.CheckBox();
+            this.checkBoxDisplay = new System.Windows.Forms.CheckBox();
             this.toolTip = new System.Windows.Forms.ToolTip(this.components);
             this.panel20.SuspendLayout();
             this.panel19.SuspendLayout();
@@ -167,7 +167,7 @@ namespace SP
             this.panel20.Controls.Add(this.label6);
             this.panel20.Controls.Add(this.buttonDevNetSet);
             this.panel20.Controls.Add(this.richTextBox3);
-            this.panel20.Controls.Add(this.buttonDefauSetti);
+            this.panel20.Controls.Add(this.buttonDevRestart);
             this.panel20.Controls.Add(this.textBoxDevName);
             this.panel20.Controls.Add(this.textBoxDevSubMask);
             this.panel20.Controls.Add(this.textBoxDevGateway);
@@ -176,7 +176,7 @@ namespace SP
             this.panel20.Controls.Add(this.label68);
             this.panel20.Controls.Add(this.label67);
             this.panel20.Controls.Add(this.label66);
-            this.panel20.Controls.Add(this.radioButtonManuaIP);
+            this.panel20.Controls.Add(this.radioButtonManualIP);
             this.panel20.Controls.Add(this.radioButtonAutoIP);
             this.panel20.Location = new System.Drawing.Point(11, 320);
             this.panel20.Name = "panel20";
@@ -220,15 +220,15 @@ namespace SP
             this.richTextBox3.TabIndex = 23;
             this.richTextBox3.Text = "设备基础网络参数";
             // 
-            // buttonDefauSetti
+            // buttonDevRestart
             // 
-            this.buttonDefauSetti.Location = new System.Drawing.Point(101, 296);
-            this.buttonDefauSetti.Name = "buttonDefauSetti";
-            this.buttonDefauSetti.Size = new System.Drawing.Size(115, 35);
-            this.buttonDefauSetti.TabIndex = 13;
-            this.buttonDefauSetti.Text = "重启设备";
-            this.buttonDefauSetti.UseVisualStyleBackColor = true;
-            this.buttonDefauSetti.Click += new System.EventHandler(this.buttonDefauSetti_Click);
+            this.buttonDevRestart.Location = new System.Drawing.Point(101, 296);
+            this.buttonDevRestart.Name = "buttonDevRestart";
+            this.buttonDevRestart.Size = new System.Drawing.Size(115, 35);
+            this.buttonDevRestart.TabIndex = 13;
+            this.buttonDevRestart.Text = "重启设备";
+            this.buttonDevRestart.UseVisualStyleBackColor = true;
+            this.buttonDevRestart.Click += new System.EventHandler(this.buttonDevRestart_Click);
             // 
             // textBoxDevName
             // 
@@ -298,17 +298,17 @@ namespace SP
             this.label66.TabIndex = 5;
             this.label66.Text = "设备IP";
             // 
-            // radioButtonManuaIP
+            // radioButtonManualIP
             // 
-            this.radioButtonManuaIP.AutoSize = true;
-            this.radioButtonManuaIP.Location = new System.Drawing.Point(254, 30);
-            this.radioButtonManuaIP.Name = "radioButtonManuaIP";
-            this.radioButtonManuaIP.Size = new System.Drawing.Size(88, 19);
-            this.radioButtonManuaIP.TabIndex = 4;
-            this.radioButtonManuaIP.TabStop = true;
-            this.radioButtonManuaIP.Text = "手动设置";
-            this.radioButtonManuaIP.UseVisualStyleBackColor = true;
-            this.radioButtonManuaIP.CheckedChanged += new System.EventHandler(this.radioButtonManuaIP_CheckedChanged);
+            this.radioButtonManualIP.AutoSize = true;
+            this.radioButtonManualIP.Location = new System.Drawing.Point(254, 30);
+            this.radioButtonManualIP.Name = "radioButtonManualIP";
+            this.radioButtonManualIP.Size = new System.Drawing.Size(88, 19);
+            this.radioButtonManualIP.TabIndex = 4;
+            this.radioButtonManualIP.TabStop = true;
+            this.radioButtonManualIP.Text = "手动设置";
+            this.radioButtonManualIP.UseVisualStyleBackColor = true;
+            this.radioButtonManualIP.CheckedChanged += new System.EventHandler(this.radioButtonManualIP_CheckedChanged);
             // 
             // radioButtonAutoIP
             // 
@@ -327,9 +327,9 @@ namespace SP
             this.panel19.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panel19.Controls.Add(this.button2);
             this.panel19.Controls.Add(this.buttonDevClear);
-            this.panel19.Controls.Add(this.labelLocatIP);
+            this.panel19.Controls.Add(this.labelLocalIP);
             this.panel19.Controls.Add(this.dataGridViewNetDev);
-            this.panel19.Controls.Add(this.buttonNetSearc);
+            this.panel19.Controls.Add(this.buttonNetSearch);
             this.panel19.Controls.Add(this.comboBoxLocalIP);
             this.panel19.Location = new System.Drawing.Point(12, 12);
             this.panel19.Name = "panel19";
@@ -356,14 +356,14 @@ namespace SP
             this.buttonDevClear.UseVisualStyleBackColor = true;
             this.buttonDevClear.Click += new System.EventHandler(this.buttonDevClear_Click);
             // 
-            // labelLocatIP
+            // labelLocalIP
             // 
-            this.labelLocatIP.AutoSize = true;
-            this.labelLocatIP.Location = new System.Drawing.Point(3, 22);
-            this.labelLocatIP.Name = "labelLocatIP";
-            this.labelLocatIP.Size = new System.Drawing.Size(53, 15);
-            this.labelLocatIP.TabIndex = 3;
-            this.labelLocatIP.Text = "本机IP";
+            this.labelLocalIP.AutoSize = true;
+            this.labelLocalIP.Location = new System.Drawing.Point(3, 22);
+            this.labelLocalIP.Name = "labelLocalIP";
+            this.labelLocalIP.Size = new System.Drawing.Size(53, 15);
+            this.labelLocalIP.TabIndex = 3;
+            this.labelLocalIP.Text = "本机IP";
             // 
             // dataGridViewNetDev
             // 
@@ -437,15 +437,15 @@ namespace SP
             this.Column30.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.Column30.Width = 45;
             // 
-            // buttonNetSearc
+            // buttonNetSearch
             // 
-            this.buttonNetSearc.Location = new System.Drawing.Point(319, 13);
-            this.buttonNetSearc.Name = "buttonNetSearc";
-            this.buttonNetSearc.Size = new System.Drawing.Size(85, 32);
-            this.buttonNetSearc.TabIndex = 0;
-            this.buttonNetSearc.Text = "搜索设备";
-            this.buttonNetSearc.UseVisualStyleBackColor = true;
-            this.buttonNetSearc.Click += new System.EventHandler(this.buttonNetSearc_Click);
+            this.buttonNetSearch.Location = new System.Drawing.Point(319, 13);
+            this.buttonNetSearch.Name = "buttonNetSearch";
+            this.buttonNetSearch.Size = new System.Drawing.Size(85, 32);
+            this.buttonNetSearch.TabIndex = 0;
+            this.buttonNetSearch.Text = "搜索设备";
+            this.buttonNetSearch.UseVisualStyleBackColor = true;
+            this.buttonNetSearch.Click += new System.EventHandler(this.buttonNetSearch_Click);
             // 
             // comboBoxLocalIP
             // 
@@ -455,15 +455,15 @@ namespace SP
             this.comboBoxLocalIP.Size = new System.Drawing.Size(141, 23);
             this.comboBoxLocalIP.TabIndex = 1;
             // 
-            // richTextBoxStatu
+            // richTextBoxStatus
             // 
-            this.richTextBoxStatu.Font = new System.Drawing.Font("宋体", 12F);
-            this.richTextBoxStatu.Location = new System.Drawing.Point(11, 690);
-            this.richTextBoxStatu.Name = "richTextBoxStatu";
-            this.richTextBoxStatu.Size = new System.Drawing.Size(1180, 130);
-            this.richTextBoxStatu.TabIndex = 6;
-            this.richTextBoxStatu.Text = "";
-            this.richTextBoxStatu.TextChanged += new System.EventHandler(this.richTextBoxStatu_TextChanged);
+            this.richTextBoxStatus.Font = new System.Drawing.Font("宋体", 12F);
+            this.richTextBoxStatus.Location = new System.Drawing.Point(11, 690);
+            this.richTextBoxStatus.Name = "richTextBoxStatus";
+            this.richTextBoxStatus.Size = new System.Drawing.Size(1180, 130);
+            this.richTextBoxStatus.TabIndex = 6;
+            this.richTextBoxStatus.Text = "";
+            this.richTextBoxStatus.TextChanged += new System.EventHandler(this.richTextBoxStatus_TextChanged);
             // 
             // timerPoll
             // 
@@ -485,18 +485,18 @@ namespace SP
             this.button1.UseVisualStyleBackColor = true;
             this.button1.Click += new System.EventHandler(this.button1_Click);
             // 
-            // checkBoxDisplClear
+            // checkBoxDisplayClear
             // 
-            this.checkBoxDisplClear.AutoSize = true;
-            this.checkBoxDisplClear.Checked = true;
-            this.checkBoxDisplClear.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.checkBoxDisplClear.Location = new System.Drawing.Point(1206, 767);
-            this.checkBoxDisplClear.Name = "checkBoxDisplClear";
-            this.checkBoxDisplClear.Size = new System.Drawing.Size(89, 19);
-            this.checkBoxDisplClear.TabIndex = 10;
-            this.checkBoxDisplClear.Text = "自动清空";
-            this.checkBoxDisplClear.UseMnemonic = false;
-            this.checkBoxDisplClear.UseVisualStyleBackColor = true;
+            this.checkBoxDisplayClear.AutoSize = true;
+            this.checkBoxDisplayClear.Checked = true;
+            this.checkBoxDisplayClear.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.checkBoxDisplayClear.Location = new System.Drawing.Point(1206, 767);
+            this.checkBoxDisplayClear.Name = "checkBoxDisplayClear";
+            this.checkBoxDisplayClear.Size = new System.Drawing.Size(89, 19);
+            this.checkBoxDisplayClear.TabIndex = 10;
+            this.checkBoxDisplayClear.Text = "自动清空";
+            this.checkBoxDisplayClear.UseMnemonic = false;
+            this.checkBoxDisplayClear.UseVisualStyleBackColor = true;
             // 
             // panel1
             // 
@@ -576,7 +576,7 @@ namespace SP
             this.panel21.Controls.Add(this.labelHttp);
             this.panel21.Controls.Add(this.textBoxHttpURL);
             this.panel21.Controls.Add(this.label75);
-            this.panel21.Controls.Add(this.comboBoxHttpMetho);
+            this.panel21.Controls.Add(this.comboBoxHttpMethod);
             this.panel21.Controls.Add(this.label19);
             this.panel21.Location = new System.Drawing.Point(370, 394);
             this.panel21.Name = "panel21";
@@ -609,18 +609,18 @@ namespace SP
             this.label75.TabIndex = 36;
             this.label75.Text = "请求URL";
             // 
-            // comboBoxHttpMetho
+            // comboBoxHttpMethod
             // 
-            this.comboBoxHttpMetho.FormattingEnabled = true;
-            this.comboBoxHttpMetho.Items.AddRange(new object[] {
+            this.comboBoxHttpMethod.FormattingEnabled = true;
+            this.comboBoxHttpMethod.Items.AddRange(new object[] {
             "POST",
             "GET",
             ""});
-            this.comboBoxHttpMetho.Location = new System.Drawing.Point(101, 49);
-            this.comboBoxHttpMetho.Name = "comboBoxHttpMetho";
-            this.comboBoxHttpMetho.Size = new System.Drawing.Size(188, 23);
-            this.comboBoxHttpMetho.TabIndex = 34;
-            this.comboBoxHttpMetho.Text = "POST";
+            this.comboBoxHttpMethod.Location = new System.Drawing.Point(101, 49);
+            this.comboBoxHttpMethod.Name = "comboBoxHttpMethod";
+            this.comboBoxHttpMethod.Size = new System.Drawing.Size(188, 23);
+            this.comboBoxHttpMethod.TabIndex = 34;
+            this.comboBoxHttpMethod.Text = "POST";
             // 
             // label19
             // 
@@ -635,16 +635,16 @@ namespace SP
             // 
             this.panel7.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panel7.Controls.Add(this.labelMqtt);
-            this.panel7.Controls.Add(this.textBoxPingPerio);
+            this.panel7.Controls.Add(this.textBoxPingPeriod);
             this.panel7.Controls.Add(this.label18);
-            this.panel7.Controls.Add(this.comboBoxSubscQ);
+            this.panel7.Controls.Add(this.comboBoxSubscribeQ);
             this.panel7.Controls.Add(this.label13);
-            this.panel7.Controls.Add(this.comboBoxPubliQ);
+            this.panel7.Controls.Add(this.comboBoxPublishQ);
             this.panel7.Controls.Add(this.label12);
-            this.panel7.Controls.Add(this.textBoxPubli);
+            this.panel7.Controls.Add(this.textBoxPublish);
             this.panel7.Controls.Add(this.label10);
             this.panel7.Controls.Add(this.label11);
-            this.panel7.Controls.Add(this.textBoxSubsc);
+            this.panel7.Controls.Add(this.textBoxSubscribe);
             this.panel7.Controls.Add(this.label7);
             this.panel7.Controls.Add(this.textBoxKey);
             this.panel7.Controls.Add(this.textBoxMqttClientID);
@@ -666,13 +666,13 @@ namespace SP
             this.labelMqtt.TabIndex = 38;
             this.labelMqtt.Text = "MQTT配置-";
             // 
-            // textBoxPingPerio
+            // textBoxPingPeriod
             // 
-            this.textBoxPingPerio.Location = new System.Drawing.Point(125, 350);
-            this.textBoxPingPerio.Name = "textBoxPingPerio";
-            this.textBoxPingPerio.Size = new System.Drawing.Size(356, 25);
-            this.textBoxPingPerio.TabIndex = 37;
-            this.textBoxPingPerio.Text = "30";
+            this.textBoxPingPeriod.Location = new System.Drawing.Point(125, 350);
+            this.textBoxPingPeriod.Name = "textBoxPingPeriod";
+            this.textBoxPingPeriod.Size = new System.Drawing.Size(356, 25);
+            this.textBoxPingPeriod.TabIndex = 37;
+            this.textBoxPingPeriod.Text = "30";
             // 
             // label18
             // 
@@ -683,18 +683,18 @@ namespace SP
             this.label18.TabIndex = 36;
             this.label18.Text = "心跳周期(秒)";
             // 
-            // comboBoxSubscQ
+            // comboBoxSubscribeQ
             // 
-            this.comboBoxSubscQ.FormattingEnabled = true;
-            this.comboBoxSubscQ.Items.AddRange(new object[] {
+            this.comboBoxSubscribeQ.FormattingEnabled = true;
+            this.comboBoxSubscribeQ.Items.AddRange(new object[] {
             "0",
             "1",
             "2"});
-            this.comboBoxSubscQ.Location = new System.Drawing.Point(361, 305);
-            this.comboBoxSubscQ.Name = "comboBoxSubscQ";
-            this.comboBoxSubscQ.Size = new System.Drawing.Size(120, 23);
-            this.comboBoxSubscQ.TabIndex = 34;
-            this.comboBoxSubscQ.Text = "0";
+            this.comboBoxSubscribeQ.Location = new System.Drawing.Point(361, 305);
+            this.comboBoxSubscribeQ.Name = "comboBoxSubscribeQ";
+            this.comboBoxSubscribeQ.Size = new System.Drawing.Size(120, 23);
+            this.comboBoxSubscribeQ.TabIndex = 34;
+            this.comboBoxSubscribeQ.Text = "0";
             // 
             // label13
             // 
@@ -705,18 +705,18 @@ namespace SP
             this.label13.TabIndex = 35;
             this.label13.Text = "订阅质量";
             // 
-            // comboBoxPubliQ
+            // comboBoxPublishQ
             // 
-            this.comboBoxPubliQ.FormattingEnabled = true;
-            this.comboBoxPubliQ.Items.AddRange(new object[] {
+            this.comboBoxPublishQ.FormattingEnabled = true;
+            this.comboBoxPublishQ.Items.AddRange(new object[] {
             "0",
             "1",
             "2"});
-            this.comboBoxPubliQ.Location = new System.Drawing.Point(101, 305);
-            this.comboBoxPubliQ.Name = "comboBoxPubliQ";
-            this.comboBoxPubliQ.Size = new System.Drawing.Size(120, 23);
-            this.comboBoxPubliQ.TabIndex = 32;
-            this.comboBoxPubliQ.Text = "0";
+            this.comboBoxPublishQ.Location = new System.Drawing.Point(101, 305);
+            this.comboBoxPublishQ.Name = "comboBoxPublishQ";
+            this.comboBoxPublishQ.Size = new System.Drawing.Size(120, 23);
+            this.comboBoxPublishQ.TabIndex = 32;
+            this.comboBoxPublishQ.Text = "0";
             // 
             // label12
             // 
@@ -727,12 +727,12 @@ namespace SP
             this.label12.TabIndex = 33;
             this.label12.Text = "发布质量";
             // 
-            // textBoxPubli
+            // textBoxPublish
             // 
-            this.textBoxPubli.Location = new System.Drawing.Point(101, 260);
-            this.textBoxPubli.Name = "textBoxPubli";
-            this.textBoxPubli.Size = new System.Drawing.Size(380, 25);
-            this.textBoxPubli.TabIndex = 31;
+            this.textBoxPublish.Location = new System.Drawing.Point(101, 260);
+            this.textBoxPublish.Name = "textBoxPublish";
+            this.textBoxPublish.Size = new System.Drawing.Size(380, 25);
+            this.textBoxPublish.TabIndex = 31;
             // 
             // label10
             // 
@@ -752,12 +752,12 @@ namespace SP
             this.label11.TabIndex = 30;
             this.label11.Text = "发布主题";
             // 
-            // textBoxSubsc
+            // textBoxSubscribe
             // 
-            this.textBoxSubsc.Location = new System.Drawing.Point(101, 215);
-            this.textBoxSubsc.Name = "textBoxSubsc";
-            this.textBoxSubsc.Size = new System.Drawing.Size(380, 25);
-            this.textBoxSubsc.TabIndex = 29;
+            this.textBoxSubscribe.Location = new System.Drawing.Point(101, 215);
+            this.textBoxSubscribe.Name = "textBoxSubscribe";
+            this.textBoxSubscribe.Size = new System.Drawing.Size(380, 25);
+            this.textBoxSubscribe.TabIndex = 29;
             // 
             // label7
             // 
@@ -1048,9 +1048,9 @@ namespace SP
             // 
             this.panel3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panel3.Controls.Add(this.labelNet);
-            this.panel3.Controls.Add(this.textBoxDestiPort);
+            this.panel3.Controls.Add(this.textBoxDestinationPort);
             this.panel3.Controls.Add(this.comboBoxProtoType);
-            this.panel3.Controls.Add(this.textBoxDesti);
+            this.panel3.Controls.Add(this.textBoxDestination);
             this.panel3.Controls.Add(this.label70);
             this.panel3.Controls.Add(this.textBoxLocalPort);
             this.panel3.Controls.Add(this.label71);
@@ -1071,12 +1071,12 @@ namespace SP
             this.labelNet.TabIndex = 28;
             this.labelNet.Text = "网络协议-";
             // 
-            // textBoxDestiPort
+            // textBoxDestinationPort
             // 
-            this.textBoxDestiPort.Location = new System.Drawing.Point(120, 170);
-            this.textBoxDestiPort.Name = "textBoxDestiPort";
-            this.textBoxDestiPort.Size = new System.Drawing.Size(56, 25);
-            this.textBoxDestiPort.TabIndex = 21;
+            this.textBoxDestinationPort.Location = new System.Drawing.Point(120, 170);
+            this.textBoxDestinationPort.Name = "textBoxDestinationPort";
+            this.textBoxDestinationPort.Size = new System.Drawing.Size(56, 25);
+            this.textBoxDestinationPort.TabIndex = 21;
             // 
             // comboBoxProtoType
             // 
@@ -1097,12 +1097,12 @@ namespace SP
             this.comboBoxProtoType.TabIndex = 14;
             this.comboBoxProtoType.SelectedIndexChanged += new System.EventHandler(this.comboBoxProtoType_SelectedIndexChanged);
             // 
-            // textBoxDesti
+            // textBoxDestination
             // 
-            this.textBoxDesti.Location = new System.Drawing.Point(120, 125);
-            this.textBoxDesti.Name = "textBoxDesti";
-            this.textBoxDesti.Size = new System.Drawing.Size(188, 25);
-            this.textBoxDesti.TabIndex = 20;
+            this.textBoxDestination.Location = new System.Drawing.Point(120, 125);
+            this.textBoxDestination.Name = "textBoxDestination";
+            this.textBoxDestination.Size = new System.Drawing.Size(188, 25);
+            this.textBoxDestination.TabIndex = 20;
             // 
             // label70
             // 
@@ -1332,30 +1332,30 @@ namespace SP
             this.panel4.Size = new System.Drawing.Size(877, 76);
             this.panel4.TabIndex = 26;
             // 
-            // checkBoxDispl
+            // checkBoxDisplay
             // 
-            this.checkBoxDispl.AutoSize = true;
-            this.checkBoxDispl.Location = new System.Drawing.Point(1206, 742);
-            this.checkBoxDispl.Name = "checkBoxDispl";
-            this.checkBoxDispl.Size = new System.Drawing.Size(89, 19);
-            this.checkBoxDispl.TabIndex = 27;
-            this.checkBoxDispl.Text = "显示数据";
-            this.checkBoxDispl.UseMnemonic = false;
-            this.checkBoxDispl.UseVisualStyleBackColor = true;
+            this.checkBoxDisplay.AutoSize = true;
+            this.checkBoxDisplay.Location = new System.Drawing.Point(1206, 742);
+            this.checkBoxDisplay.Name = "checkBoxDisplay";
+            this.checkBoxDisplay.Size = new System.Drawing.Size(89, 19);
+            this.checkBoxDisplay.TabIndex = 27;
+            this.checkBoxDisplay.Text = "显示数据";
+            this.checkBoxDisplay.UseMnemonic = false;
+            this.checkBoxDisplay.UseVisualStyleBackColor = true;
             // 
             // Form1
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1317, 832);
-            this.Controls.Add(this.checkBoxDispl);
+            this.Controls.Add(this.checkBoxDisplay);
             this.Controls.Add(this.panel4);
             this.Controls.Add(this.panel1);
-            this.Controls.Add(this.checkBoxDisplClear);
+            this.Controls.Add(this.checkBoxDisplayClear);
             this.Controls.Add(this.panel20);
             this.Controls.Add(this.panel19);
             this.Controls.Add(this.button1);
-            this.Controls.Add(this.richTextBoxStatu);
+            this.Controls.Add(this.richTextBoxStatus);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "Form1";
             this.Text = "远航设备网络配置软件_V1.2";
@@ -1384,18 +1384,18 @@ namespace SP
         #endregion
 
         private System.IO.Ports.SerialPort serialPort;
-        private System.Windows.Forms.RichTextBox richTextBoxStatu;
+        private System.Windows.Forms.RichTextBox richTextBoxStatus;
         
         private System.Windows.Forms.Timer timerPoll;
         private System.Windows.Forms.Timer timerUart;
         private System.Windows.Forms.Button button1;
 
-        private System.Windows.Forms.CheckBox checkBoxDisplClear;
+        private System.Windows.Forms.CheckBox checkBoxDisplayClear;
 
-        private System.Windows.Forms.Button buttonNetSearc;
+        private System.Windows.Forms.Button buttonNetSearch;
         private System.Windows.Forms.ComboBox comboBoxLocalIP;
         private System.Windows.Forms.DataGridView dataGridViewNetDev;
-        private System.Windows.Forms.RadioButton radioButtonManuaIP;
+        private System.Windows.Forms.RadioButton radioButtonManualIP;
         private System.Windows.Forms.RadioButton radioButtonAutoIP;
         private System.Windows.Forms.TextBox textBoxDevName;
         private System.Windows.Forms.TextBox textBoxDevSubMask;
@@ -1405,11 +1405,11 @@ namespace SP
         private System.Windows.Forms.Label label68;
         private System.Windows.Forms.Label label67;
         private System.Windows.Forms.Label label66;
-        private System.Windows.Forms.Button buttonDefauSetti;
+        private System.Windows.Forms.Button buttonDevRestart;
         private System.Windows.Forms.Button buttonDevNetSet;
         private System.Windows.Forms.Panel panel19;
         private System.Windows.Forms.Panel panel20;
-        private System.Windows.Forms.Label labelLocatIP;
+        private System.Windows.Forms.Label labelLocalIP;
         private System.Windows.Forms.RichTextBox richTextBox3;
         private System.Windows.Forms.TextBox textBoxDevDNS;
         private System.Windows.Forms.Label label6;
@@ -1418,20 +1418,20 @@ namespace SP
         private System.Windows.Forms.Label labelHttp;
         private System.Windows.Forms.TextBox textBoxHttpURL;
         private System.Windows.Forms.Label label75;
-        private System.Windows.Forms.ComboBox comboBoxHttpMetho;
+        private System.Windows.Forms.ComboBox comboBoxHttpMethod;
         private System.Windows.Forms.Label label19;
         private System.Windows.Forms.Panel panel7;
         private System.Windows.Forms.Label labelMqtt;
-        private System.Windows.Forms.TextBox textBoxPingPerio;
+        private System.Windows.Forms.TextBox textBoxPingPeriod;
         private System.Windows.Forms.Label label18;
-        private System.Windows.Forms.ComboBox comboBoxSubscQ;
+        private System.Windows.Forms.ComboBox comboBoxSubscribeQ;
         private System.Windows.Forms.Label label13;
-        private System.Windows.Forms.ComboBox comboBoxPubliQ;
+        private System.Windows.Forms.ComboBox comboBoxPublishQ;
         private System.Windows.Forms.Label label12;
-        private System.Windows.Forms.TextBox textBoxPubli;
+        private System.Windows.Forms.TextBox textBoxPublish;
         private System.Windows.Forms.Label label10;
         private System.Windows.Forms.Label label11;
-        private System.Windows.Forms.TextBox textBoxSubsc;
+        private System.Windows.Forms.TextBox textBoxSubscribe;
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.TextBox textBoxKey;
         private System.Windows.Forms.TextBox textBoxMqttClientID;
@@ -1451,9 +1451,9 @@ namespace SP
         private System.Windows.Forms.Button buttonWrite1;
         private System.Windows.Forms.Panel panel3;
         private System.Windows.Forms.Label labelNet;
-        private System.Windows.Forms.TextBox textBoxDestiPort;
+        private System.Windows.Forms.TextBox textBoxDestinationPort;
         private System.Windows.Forms.ComboBox comboBoxProtoType;
-        private System.Windows.Forms.TextBox textBoxDesti;
+        private System.Windows.Forms.TextBox textBoxDestination;
         private System.Windows.Forms.Label label70;
         private System.Windows.Forms.TextBox textBoxLocalPort;
         private System.Windows.Forms.Label label71;
@@ -1476,7 +1476,7 @@ namespace SP
         private System.Windows.Forms.Button buttonWrite2;
         private System.Windows.Forms.Button buttonDevClear;
         private System.Windows.Forms.Panel panel4;
-        private System.Windows.Forms.CheckBox checkBoxDispl;
+        private System.Windows.Forms.CheckBox checkBoxDisplay;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.ComboBox comboBoxUartUse;
         private System.Windows.Forms.TextBox textBoxAutoTime;

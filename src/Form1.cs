@@ -234,47 +234,47 @@ namespace SP{
         }
 
         void timerPoll_Tick(object sender, EventArgs e){
-            if(richTextBoxStatu.Text.Length>1024*20){
-                if(checkBoxDisplClear.Checked)richTextBoxStatu.Text="0";
+            if(richTextBoxStatus.Text.Length>1024*20){
+                if(checkBoxDisplayClear.Checked)richTextBoxStatus.Text="0";
             }
 	    }
-        private void richTextBoxStatu_TextChanged(object sender, EventArgs e){
-		    richTextBoxStatu.SelectionStart = richTextBoxStatu.TextLength;
-		    richTextBoxStatu.ScrollToCaret();
+        private void richTextBoxStatus_TextChanged(object sender, EventArgs e){
+		    richTextBoxStatus.SelectionStart = richTextBoxStatus.TextLength;
+		    richTextBoxStatus.ScrollToCaret();
 	    }
 
         private void button1_Click(object sender, EventArgs e){
-            richTextBoxStatu.Text = "";
+            richTextBoxStatus.Text = "";
         }
 
         private void display_byte(byte[] by,string str){
-            if(!checkBoxDispl.Checked)return;
+            if(!checkBoxDisplay.Checked)return;
             System.DateTime now = DateTime.Now;
-            richTextBoxStatu.Text += now.ToString("->HH:mm:ss.fff");
-            richTextBoxStatu.Text +=str;
-            richTextBoxStatu.Text +=hexad_to_strin_space(by, by.Length);
-            richTextBoxStatu.Text += "\r\n";
+            richTextBoxStatus.Text += now.ToString("->HH:mm:ss.fff");
+            richTextBoxStatus.Text +=str;
+            richTextBoxStatus.Text +=hexad_to_strin_space(by, by.Length);
+            richTextBoxStatus.Text += "\r\n";
         }
         private void display_msg(string str){
             System.DateTime now = DateTime.Now;
-            richTextBoxStatu.Text += now.ToString("->HH:mm:ss.fff");
-            richTextBoxStatu.Text+=" ";
-            richTextBoxStatu.Text +=str;
-            richTextBoxStatu.Text += "\r\n";
+            richTextBoxStatus.Text += now.ToString("->HH:mm:ss.fff");
+            richTextBoxStatus.Text+=" ";
+            richTextBoxStatus.Text +=str;
+            richTextBoxStatus.Text += "\r\n";
         }
         private void display_tBuf(object sender){
             System.DateTime now = DateTime.Now;
-            richTextBoxStatu.Text += now.ToString("->HH:mm:ss.fff");
-            richTextBoxStatu.Text +=" T: ";
-            richTextBoxStatu.Text +=hexad_to_strin_space(tBuf, tNum);
-            richTextBoxStatu.Text += "\r\n";
+            richTextBoxStatus.Text += now.ToString("->HH:mm:ss.fff");
+            richTextBoxStatus.Text +=" T: ";
+            richTextBoxStatus.Text +=hexad_to_strin_space(tBuf, tNum);
+            richTextBoxStatus.Text += "\r\n";
         }
         private void display_rBuf(object sender){
             System.DateTime now = DateTime.Now;
-            richTextBoxStatu.Text += now.ToString("->HH:mm:ss.fff");
-            richTextBoxStatu.Text +=" R: ";
-            richTextBoxStatu.Text +=hexad_to_strin_space(rBuf,rNum);
-            richTextBoxStatu.Text += "\r\n";
+            richTextBoxStatus.Text += now.ToString("->HH:mm:ss.fff");
+            richTextBoxStatus.Text +=" R: ";
+            richTextBoxStatus.Text +=hexad_to_strin_space(rBuf,rNum);
+            richTextBoxStatus.Text += "\r\n";
         }
         private void modbusPresetSingleReg(int add,int data){
             tBuf[1]=6;
@@ -290,7 +290,7 @@ namespace SP{
         //UDP接收
         // 接收线程中不直接操作界面组件，通过 Invoke 回到界面线程写数据
 
-        private void buttonNetSearc_Click(object sender, EventArgs e){
+        private void buttonNetSearch_Click(object sender, EventArgs e){
             byte[] byteBuffer;
             if(!updThreaRun){
                 System.Net.IPAddress ip;
@@ -437,7 +437,7 @@ namespace SP{
             dataGridViewNetDev.Rows[line].Cells[1].Value=ipByteToString(ip);
         }
         private void netDevSettiDispl(byte[] dd){
-            if(dd[59]==0)radioButtonManuaIP.Checked=true;
+            if(dd[59]==0)radioButtonManualIP.Checked=true;
             else radioButtonAutoIP.Checked=true;
             byte[] ip=dd.Skip(3).Take(4).ToArray();
             textBoxDevIP.Text=ipByteToString(ip);
@@ -453,7 +453,7 @@ namespace SP{
         }
         private byte[] netDevSettiUpdat(byte[] sd){
             sd[2]=2;
-            if(radioButtonManuaIP.Checked)sd[59]=0;
+            if(radioButtonManualIP.Checked)sd[59]=0;
             else sd[59]=1;
             System.Net.IPAddress ip;
             ip=System.Net.IPAddress.Parse(textBoxDevIP.Text);
@@ -480,46 +480,46 @@ namespace SP{
         private void comboBoxProtoType_SelectedIndexChanged(object sender, EventArgs e){
             //所有地址、端口都是不能编辑的，根据协议类型选择再编辑
             textBoxLocalPort.Enabled=false;
-            textBoxDesti.Enabled=false;
-            textBoxDestiPort.Enabled=false;
+            textBoxDestination.Enabled=false;
+            textBoxDestinationPort.Enabled=false;
             textBoxMqttClientID.Enabled=false;
             textBoxMqttUserName.Enabled=false;
             textBoxKey.Enabled=false;
-            textBoxPubli.Enabled=false;
-            textBoxSubsc.Enabled=false;
-            comboBoxPubliQ.Enabled=false;
-            comboBoxSubscQ.Enabled=false;
-            textBoxPingPerio.Enabled=false;
-            comboBoxHttpMetho.Enabled=false;
+            textBoxPublish.Enabled=false;
+            textBoxSubscribe.Enabled=false;
+            comboBoxPublishQ.Enabled=false;
+            comboBoxSubscribeQ.Enabled=false;
+            textBoxPingPeriod.Enabled=false;
+            comboBoxHttpMethod.Enabled=false;
             textBoxHttpURL.Enabled=false;
             if(comboBoxProtoType.Text=="TCP_Server"){
                 textBoxLocalPort.Enabled=true;
             }else if(comboBoxProtoType.Text=="MQTT_Client"){
                 textBoxLocalPort.Enabled=true;
-                textBoxDesti.Enabled=true;
-                textBoxDestiPort.Enabled=true;
+                textBoxDestination.Enabled=true;
+                textBoxDestinationPort.Enabled=true;
                 //以下mqtt
                 textBoxLocalPort.Enabled=true;
-                textBoxDesti.Enabled=true;
-                textBoxDestiPort.Enabled=true;
+                textBoxDestination.Enabled=true;
+                textBoxDestinationPort.Enabled=true;
                 textBoxMqttClientID.Enabled=true;
                 textBoxMqttUserName.Enabled=true;
                 textBoxKey.Enabled=true;
-                textBoxPubli.Enabled=true;
-                textBoxSubsc.Enabled=true;
-                comboBoxPubliQ.Enabled=true;
-                comboBoxSubscQ.Enabled=true;
-                textBoxPingPerio.Enabled=true;
+                textBoxPublish.Enabled=true;
+                textBoxSubscribe.Enabled=true;
+                comboBoxPublishQ.Enabled=true;
+                comboBoxSubscribeQ.Enabled=true;
+                textBoxPingPeriod.Enabled=true;
             }else if(comboBoxProtoType.Text=="HTTP_Client"){
                 textBoxLocalPort.Enabled=true;
-                textBoxDesti.Enabled=true;
-                textBoxDestiPort.Enabled=true;
+                textBoxDestination.Enabled=true;
+                textBoxDestinationPort.Enabled=true;
                 textBoxHttpURL.Enabled=true;
             }else if(comboBoxProtoType.Text=="Disable"){
             }else{
                 textBoxLocalPort.Enabled=true;
-                textBoxDesti.Enabled=true;
-                textBoxDestiPort.Enabled=true;
+                textBoxDestination.Enabled=true;
+                textBoxDestinationPort.Enabled=true;
             }
             if(comboBoxProtoType.Text=="TCP_Client"||comboBoxProtoType.Text=="UDP_Client"){
                 textBoxHeartTime.Enabled=true;
@@ -537,15 +537,15 @@ namespace SP{
             }
         }
 
-        private void radioButtonManuaIP_CheckedChanged(object sender, EventArgs e){
-            if(radioButtonManuaIP.Checked){
+        private void radioButtonManualIP_CheckedChanged(object sender, EventArgs e){
+            if(radioButtonManualIP.Checked){
                 textBoxDevIP.Enabled=true;
                 textBoxDevSubMask.Enabled=true;
                 textBoxDevGateway.Enabled=true;
             }
         }
 
-        private void buttonDefauSetti_Click(object sender, EventArgs e){
+        private void buttonDevRestart_Click(object sender, EventArgs e){
             sendAppCmd("__reset\r\n");
         }
 
@@ -590,7 +590,7 @@ namespace SP{
         }
         private byte[] getSelecDevMac(){
             if(dataGridViewNetDev.SelectedRows.Count!=1){
-                richTextBoxStatu.Text+="请只选中一个设备\r\n";
+                richTextBoxStatus.Text+="请只选中一个设备\r\n";
                 return null;
             }
             else{
@@ -659,16 +659,16 @@ namespace SP{
             if(cmd[3+9+0]<4)cmd[3+13+2]=(byte)(cmd[3+9+0]+1);//目标地址类型为1
             else if(cmd[3+9+0]<6)cmd[3+13+2]=4;
             else cmd[3+13+2]=3;//目标地址类型为3
-            char[] cArray=textBoxDesti.Text.ToArray();
+            char[] cArray=textBoxDestination.Text.ToArray();
             for(int i=0;i<cArray.Length;i++)cmd[3+13+3+i]=(byte)cArray[i];
             int cmdNum=3+13+3+cArray.Length;
             cmd[cmdNum++]=(byte)',';
-            cArray=textBoxDestiPort.Text.ToArray();
+            cArray=textBoxDestinationPort.Text.ToArray();
             for(int i=0;i<cArray.Length;i++)cmd[cmdNum+i]=(byte)cArray[i];
-            cmd[72]=(byte)comboBoxPubliQ.SelectedIndex;
-            cmd[73]=(byte)comboBoxSubscQ.SelectedIndex;
+            cmd[72]=(byte)comboBoxPublishQ.SelectedIndex;
+            cmd[73]=(byte)comboBoxSubscribeQ.SelectedIndex;
             cmd[74]=10;
-            ushort s=Convert.ToUInt16(textBoxPingPerio.Text);
+            ushort s=Convert.ToUInt16(textBoxPingPeriod.Text);
             cmd[76]=(byte)(s%256);
             cmd[77]=(byte)(s>>8);
 
@@ -683,7 +683,7 @@ namespace SP{
             if(cArray.Length>63){display_msg("Mqtt用户密码长度超过63");return;}
             for(int i=0;i<cArray.Length;i++)cmd[264+i]=(byte)cArray[i];
             if(cmd[3+9]!=5){//如果是http客户端协议则使用上面的URl
-                cArray=textBoxPubli.Text.ToArray();
+                cArray=textBoxPublish.Text.ToArray();
                 if(cArray.Length>127){display_msg("Mqtt发布主题名长度超过127");return;}
                 for(int i=0;i<cArray.Length;i++)cmd[328+i]=(byte)cArray[i];
             }else{
@@ -692,7 +692,7 @@ namespace SP{
                 for(int i=0;i<cArray.Length;i++)cmd[328+i]=(byte)cArray[i];
             }
 
-            cArray=textBoxSubsc.Text.ToArray();
+            cArray=textBoxSubscribe.Text.ToArray();
             if(cArray.Length>127){display_msg("Mqtt订阅主题名长度超过127");return;}
             for(int i=0;i<cArray.Length;i++)cmd[456+i]=(byte)cArray[i];
             //-----------------------------------------
@@ -807,8 +807,8 @@ namespace SP{
                 dests=System.Text.Encoding.ASCII.GetString(destIpPort.Skip(0).Take(i).ToArray());
                 destP=System.Text.Encoding.ASCII.GetString(destIpPort.Skip(i+1).Take(len-i-1).ToArray());
             }
-            textBoxDesti.Text=dests;
-            textBoxDestiPort.Text=destP;
+            textBoxDestination.Text=dests;
+            textBoxDestinationPort.Text=destP;
             ushort localPort=(ushort)u16_compo(pd[17],pd[16]);
             textBoxLocalPort.Text=localPort.ToString();
             //mqtt
@@ -823,18 +823,18 @@ namespace SP{
             textBoxKey.Text=System.Text.Encoding.ASCII.GetString(newStr);
             tempByte=pd.Skip(328).Take(128).ToArray();
             newStr=tempByte.Skip(0).Take(strin_lengt(tempByte,0)).ToArray();
-            textBoxPubli.Text=System.Text.Encoding.ASCII.GetString(newStr);
+            textBoxPublish.Text=System.Text.Encoding.ASCII.GetString(newStr);
             tempByte=pd.Skip(456).Take(128).ToArray();
             newStr=tempByte.Skip(0).Take(strin_lengt(tempByte,0)).ToArray();
-            textBoxSubsc.Text=System.Text.Encoding.ASCII.GetString(newStr);
+            textBoxSubscribe.Text=System.Text.Encoding.ASCII.GetString(newStr);
             i=pd[72];
             if(i>2)i=0;
-            comboBoxPubliQ.SelectedIndex=i;
+            comboBoxPublishQ.SelectedIndex=i;
             i=pd[73];
             if(i>2)i=0;
-            comboBoxSubscQ.SelectedIndex=i;
+            comboBoxSubscribeQ.SelectedIndex=i;
             ushort mqttPingPeri=(ushort)u16_compo(pd[77],pd[76]);
-            textBoxPingPerio.Text=mqttPingPeri.ToString();
+            textBoxPingPeriod.Text=mqttPingPeri.ToString();
             //http
             
             tempByte=pd.Skip(328).Take(128).ToArray();

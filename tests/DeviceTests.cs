@@ -27,12 +27,12 @@ namespace SP.Tests{
             return f;
         }
         public static void Search(this Form1 f){
-            f.Press("buttonNetSearc");
+            f.Press("buttonNetSearch");
             Assert.True(UI.Pump(()=>"020000000002".Equals(f.Grid().Rows[1].Cells[2].Value)),f.Log());
         }
         //清空日志，点击并等待日志中出现文字
         public static void ClickUntil(this Form1 f,string name,string log){
-            f.Get<RichTextBox>("richTextBoxStatu").Text="";
+            f.Get<RichTextBox>("richTextBoxStatus").Text="";
             f.Press(name);
             Assert.True(UI.Pump(()=>f.Log().Contains(log)),f.Log());
         }
@@ -53,7 +53,7 @@ namespace SP.Tests{
             Assert.Equal("192.168.1.1",f.Get<TextBox>("textBoxDevGateway").Text);
             Assert.Equal("192.168.1.1",f.Get<TextBox>("textBoxDevDNS").Text);
             Assert.Equal("DEV1",f.Get<TextBox>("textBoxDevName").Text);
-            Assert.True(f.Get<RadioButton>("radioButtonManuaIP").Checked);
+            Assert.True(f.Get<RadioButton>("radioButtonManualIP").Checked);
             f.Search();
             UI.Pump(()=>false,300);
             Assert.Equal(new[]{"DEV2","192.168.1.102","020000000002","12"},Row(1));
@@ -87,7 +87,7 @@ namespace SP.Tests{
         [Fact]
         public void RestartIsAnswered(){
             Form1 f=Device.Connect(4);
-            f.ClickUntil("buttonDefauSetti","命令成功");
+            f.ClickUntil("buttonDevRestart","命令成功");
         }
 
         [Fact]
@@ -106,7 +106,7 @@ namespace SP.Tests{
             f.Press("buttonDevNetSet");
             f.Press("buttonRead1");
             Assert.Contains("请只选中一个设备",f.Log());
-            f.Press("buttonNetSearc");
+            f.Press("buttonNetSearch");
             UI.Pump(()=>false,300);
             Assert.DoesNotContain("搜索异常",f.Log());
             f.Grid().Rows[0].Selected=true;
@@ -119,19 +119,19 @@ namespace SP.Tests{
             f.Get<TextBox>("textBoxLocalPort").Text="1";
             f.Get<TextBox>("textBoxHeartTime").Text="";
             f.ClickUntil("buttonWrite1","搜索异常");
-            f.Press("buttonNetSearc");
+            f.Press("buttonNetSearch");
             f.ClickUntil("buttonRead1","命令成功");
         }
 
         [Fact]
         public void ReadWithoutDeviceAndSearchFromForeignAddressFail(){
             Form1 f=UI.Open();
-            f.Get<CheckBox>("checkBoxDispl").Checked=true;
+            f.Get<CheckBox>("checkBoxDisplay").Checked=true;
             f.Press("buttonRead1");
             Assert.Contains("获取设备mac失败",f.Log());
             Assert.DoesNotContain("eT:",f.Log());
             f.Get<ComboBox>("comboBoxLocalIP").Text="198.51.100.7";
-            f.Press("buttonNetSearc");
+            f.Press("buttonNetSearch");
             Assert.Contains("网络异常",f.Log());
         }
     }

@@ -29,19 +29,19 @@ namespace SP.Tests{
         public void ProtocolWorkModeAndDhcpDecideWhatIsEditable(){
             Form1 f=UI.Open();
             ComboBox proto=f.Get<ComboBox>("comboBoxProtoType");
-            string[] fields={"textBoxLocalPort","textBoxDesti","textBoxDestiPort","textBoxMqttClientID","textBoxMqttUserName","textBoxKey",
-                "textBoxPubli","textBoxSubsc","comboBoxPubliQ","comboBoxSubscQ","textBoxPingPerio","textBoxHttpURL","textBoxHeartTime","textBoxHeartData"};
+            string[] fields={"textBoxLocalPort","textBoxDestination","textBoxDestinationPort","textBoxMqttClientID","textBoxMqttUserName","textBoxKey",
+                "textBoxPublish","textBoxSubscribe","comboBoxPublishQ","comboBoxSubscribeQ","textBoxPingPeriod","textBoxHttpURL","textBoxHeartTime","textBoxHeartData"};
             string Editable(string type){
                 proto.SelectedIndex=proto.Items.IndexOf(type);
                 return string.Join(",",fields.Where(n=>f.Get<Control>(n).Enabled));
             }
             Assert.Equal("textBoxLocalPort",Editable("TCP_Server"));
-            Assert.Equal("textBoxLocalPort,textBoxDesti,textBoxDestiPort,textBoxMqttClientID,textBoxMqttUserName,textBoxKey,textBoxPubli,textBoxSubsc,comboBoxPubliQ,comboBoxSubscQ,textBoxPingPerio",Editable("MQTT_Client"));
-            Assert.Equal("textBoxLocalPort,textBoxDesti,textBoxDestiPort,textBoxHttpURL",Editable("HTTP_Client"));
+            Assert.Equal("textBoxLocalPort,textBoxDestination,textBoxDestinationPort,textBoxMqttClientID,textBoxMqttUserName,textBoxKey,textBoxPublish,textBoxSubscribe,comboBoxPublishQ,comboBoxSubscribeQ,textBoxPingPeriod",Editable("MQTT_Client"));
+            Assert.Equal("textBoxLocalPort,textBoxDestination,textBoxDestinationPort,textBoxHttpURL",Editable("HTTP_Client"));
             Assert.Equal("",Editable("Disable"));
-            Assert.Equal("textBoxLocalPort,textBoxDesti,textBoxDestiPort,textBoxHeartTime,textBoxHeartData",Editable("TCP_Client"));
-            Assert.Equal("textBoxLocalPort,textBoxDesti,textBoxDestiPort,textBoxHeartTime,textBoxHeartData",Editable("UDP_Client"));
-            Assert.Equal("textBoxLocalPort,textBoxDesti,textBoxDestiPort",Editable("UDP_Server"));
+            Assert.Equal("textBoxLocalPort,textBoxDestination,textBoxDestinationPort,textBoxHeartTime,textBoxHeartData",Editable("TCP_Client"));
+            Assert.Equal("textBoxLocalPort,textBoxDestination,textBoxDestinationPort,textBoxHeartTime,textBoxHeartData",Editable("UDP_Client"));
+            Assert.Equal("textBoxLocalPort,textBoxDestination,textBoxDestinationPort",Editable("UDP_Server"));
 
             ComboBox mode=f.Get<ComboBox>("comboBoxUartUse");
             string[] auto={"textBoxAutoTime","textBoxAutoData","checkBoxHex"};
@@ -57,7 +57,7 @@ namespace SP.Tests{
             string[] net={"textBoxDevIP","textBoxDevSubMask","textBoxDevGateway"};
             f.Get<RadioButton>("radioButtonAutoIP").Checked=true;
             Assert.All(net,n=>Assert.False(f.Get<Control>(n).Enabled));
-            f.Get<RadioButton>("radioButtonManuaIP").Checked=true;
+            f.Get<RadioButton>("radioButtonManualIP").Checked=true;
             Assert.All(net,n=>Assert.True(f.Get<Control>(n).Enabled));
         }
 
@@ -107,7 +107,7 @@ namespace SP.Tests{
         [Fact]
         public void LogIsClearedByButtonAndAutoClearTimer(){
             Form1 f=UI.Open();
-            RichTextBox log=f.Get<RichTextBox>("richTextBoxStatu");
+            RichTextBox log=f.Get<RichTextBox>("richTextBoxStatus");
             log.Text="x";
             f.Press("button1");
             Assert.Equal("",log.Text);

@@ -49,7 +49,7 @@ namespace SP.Tests{
                 new[]{"comboBoxProtoType","comboBoxRate","comboBoxStopBit","comboBoxParity","comboBoxUartDataBit","comboBoxUartUse","textBoxFrameSpace","textBoxAutoTime","textBoxAutoData"}.Select(n=>T(f,n)));
             Assert.True(f.Get<CheckBox>("checkBoxRTUTCP").Checked);
             Assert.Equal(new[]{"502","broker.local","1883","cid-3","user","pw","up/3","down/3","1","2","60","up/3"},
-                new[]{"textBoxLocalPort","textBoxDesti","textBoxDestiPort","textBoxMqttClientID","textBoxMqttUserName","textBoxKey","textBoxPubli","textBoxSubsc","comboBoxPubliQ","comboBoxSubscQ","textBoxPingPerio","textBoxHttpURL"}.Select(n=>T(f,n)));
+                new[]{"textBoxLocalPort","textBoxDestination","textBoxDestinationPort","textBoxMqttClientID","textBoxMqttUserName","textBoxKey","textBoxPublish","textBoxSubscribe","comboBoxPublishQ","comboBoxSubscribeQ","textBoxPingPeriod","textBoxHttpURL"}.Select(n=>T(f,n)));
             Assert.Equal(System.Drawing.Color.LightGreen,f.Get<Button>("buttonRead3").BackColor);
             Assert.All(Titles(f),t=>Assert.EndsWith("3",t));
             Assert.Equal("120",T(f,"textBoxHeartTime"));
@@ -59,16 +59,16 @@ namespace SP.Tests{
         [Fact]
         public void WrittenPortsReadBackTheSame(){
             Form1 f=Device.Connect(7);
-            string[] fields={"textBoxFrameSpace","textBoxAutoTime","textBoxAutoData","textBoxLocalPort","textBoxDesti","textBoxDestiPort",
-                "textBoxMqttClientID","textBoxMqttUserName","textBoxKey","textBoxPubli","textBoxSubsc","textBoxPingPerio","textBoxHeartTime","textBoxHeartData"};
+            string[] fields={"textBoxFrameSpace","textBoxAutoTime","textBoxAutoData","textBoxLocalPort","textBoxDestination","textBoxDestinationPort",
+                "textBoxMqttClientID","textBoxMqttUserName","textBoxKey","textBoxPublish","textBoxSubscribe","textBoxPingPeriod","textBoxHeartTime","textBoxHeartData"};
             f.Get<ComboBox>("comboBoxProtoType").SelectedIndex=4;
             f.Get<ComboBox>("comboBoxRate").SelectedIndex=5;
             f.Get<ComboBox>("comboBoxStopBit").SelectedIndex=2;
             f.Get<ComboBox>("comboBoxParity").SelectedIndex=1;
             f.Get<ComboBox>("comboBoxUartDataBit").SelectedIndex=1;
             f.Get<ComboBox>("comboBoxUartUse").SelectedIndex=2;
-            f.Get<ComboBox>("comboBoxPubliQ").SelectedIndex=1;
-            f.Get<ComboBox>("comboBoxSubscQ").SelectedIndex=2;
+            f.Get<ComboBox>("comboBoxPublishQ").SelectedIndex=1;
+            f.Get<ComboBox>("comboBoxSubscribeQ").SelectedIndex=2;
             f.Get<CheckBox>("checkBoxRTUTCP").Checked=true;
             string[] values={"30","2000","AB\\r\\n","8080","broker.local","1883","client-7","user","pw","up/7","down/7","45","60","hello"};
             for(int i=0;i<fields.Length;i++)Set(f,fields[i],values[i]);
@@ -98,7 +98,7 @@ namespace SP.Tests{
             values[2]="AB\r\n";
             Assert.Equal(values,fields.Select(n=>T(f,n)));
             Assert.Equal(new[]{"MQTT_Client","19200","2bit","EVEN","7bit","自动发送","1","2"},
-                new[]{"comboBoxProtoType","comboBoxRate","comboBoxStopBit","comboBoxParity","comboBoxUartDataBit","comboBoxUartUse","comboBoxPubliQ","comboBoxSubscQ"}.Select(n=>T(f,n)));
+                new[]{"comboBoxProtoType","comboBoxRate","comboBoxStopBit","comboBoxParity","comboBoxUartDataBit","comboBoxUartUse","comboBoxPublishQ","comboBoxSubscribeQ"}.Select(n=>T(f,n)));
             Assert.True(f.Get<CheckBox>("checkBoxRTUTCP").Checked);
         }
 
@@ -143,12 +143,12 @@ namespace SP.Tests{
         [Fact]
         public void OverlongMqttFieldsAreRefusedUnsent(){
             Form1 f=Device.Connect(9);
-            f.Get<CheckBox>("checkBoxDispl").Checked=true;
+            f.Get<CheckBox>("checkBoxDisplay").Checked=true;
             f.Get<ComboBox>("comboBoxProtoType").SelectedIndex=4;
             Set(f,"textBoxLocalPort","1");
             void Refused(string name,int len,string msg){
                 Set(f,name,new string('a',len));
-                f.Get<RichTextBox>("richTextBoxStatu").Text="";
+                f.Get<RichTextBox>("richTextBoxStatus").Text="";
                 f.Press("buttonWrite1");
                 UI.Pump(()=>false,300);
                 Assert.Contains(msg,f.Log());
@@ -158,7 +158,7 @@ namespace SP.Tests{
             }
             Refused("textBoxMqttClientID",122,"Mqtt客户ID长度超过121");
             Refused("textBoxMqttUserName",64,"Mqtt用户名长度超过63");
-            Refused("textBoxPubli",128,"Mqtt发布主题名长度超过127");
+            Refused("textBoxPublish",128,"Mqtt发布主题名长度超过127");
         }
     }
 }

@@ -21,7 +21,7 @@ namespace SP.Tests{
             return (T)f.Controls.Find(name,true)[0];
         }
         public static string Log(this Form1 f){
-            return f.Get<RichTextBox>("richTextBoxStatu").Text;
+            return f.Get<RichTextBox>("richTextBoxStatus").Text;
         }
         public static void Press(this Form1 f,string name){
             Control c=f.Get<Control>(name);
