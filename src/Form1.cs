@@ -11,7 +11,7 @@ namespace SP{
         byte[] rBuf=new byte[1024*4];//串口接收数组
         byte[] tBuf=new byte[256];//串口发送数组
 
-        bool updThreaRun=false;
+        bool udpThreadRun=false;
         System.Net.IPEndPoint serverEndPoint=new System.Net.IPEndPoint(System.Net.IPAddress.Parse(Environment.GetEnvironmentVariable("SP_DEVICE_ADDRESS")??"255.255.255.255"),1092);
         int NetDevNum=0;//网络设备数
         byte[] NetDevData=new byte[170*128];
@@ -85,13 +85,13 @@ namespace SP{
                 e.Graphics.DrawString(comboBoxUartUse.Items[e.Index].ToString(), e.Font, new SolidBrush(e.ForeColor), e.Bounds.X, e.Bounds.Y + 3);
             }
         }
-        private int u16_compo(byte h,byte l){
+        private int u16_compose(byte h,byte l){
             uint y=h;
             y<<=8;
             y|=l;
             return (int)y;
         }
-        private int s16_compo(byte h,byte l){
+        private int s16_compose(byte h,byte l){
             uint y=h;
             y<<=8;
             y|=l;
@@ -100,23 +100,23 @@ namespace SP{
             }
             return (int)y;
         }
-        private double double_compo(byte[] b){
-            int y=u16_compo(b[2], b[3]);
+        private double double_compose(byte[] b){
+            int y=u16_compose(b[2], b[3]);
             double sum=y;
             sum/=1000;
-            y=u16_compo(b[0], b[1]);
+            y=u16_compose(b[0], b[1]);
             sum+=y;
             return sum;
         }
-        private double double_compo_s(byte[] b){
-            int y=s16_compo(b[2], b[3]);
+        private double double_compose_s(byte[] b){
+            int y=s16_compose(b[2], b[3]);
             double sum=y;
             sum/=1000;
-            y=s16_compo(b[0], b[1]);
+            y=s16_compose(b[0], b[1]);
             sum+=y;
             return sum;
         }
-        private int decim_strin_to_uint(string str){
+        private int decimal_string_to_uint(string str){
             int y=0;
             int i=0;
             char[] strC=str.ToCharArray();
@@ -128,18 +128,18 @@ namespace SP{
             }
             return y;
         }
-        private char hexad_ascii(byte value){
+        private char hex_ascii(byte value){
             if(value<10)return (char)(value+'0');
             else return (char)(value-10+'A');
         }
-        private string hexad_to_strin_space(byte[] buf,int len){
+        private string hex_to_string_space(byte[] buf,int len){
             if(len>1024)len=1024;
             string str="";
             char[] asc=new char[3*len];
             int i=0;
             for(;i<len;i++){
-                asc[3*i]=hexad_ascii((byte)((buf[i]>>4)&0x0f));
-                asc[3*i+1]=hexad_ascii((byte)(buf[i]&0x0f));
+                asc[3*i]=hex_ascii((byte)((buf[i]>>4)&0x0f));
+                asc[3*i+1]=hex_ascii((byte)(buf[i]&0x0f));
                 asc[3*i+2]=' ';
             }
             i=0;
@@ -159,7 +159,7 @@ namespace SP{
             }
             return r;
         }
-        private byte[] HexStringToByte2(String s)//无间隔字符
+        private byte[] HexStringToByteNoSpace(String s)//无间隔字符
         {
             int m = s.Length / 2;
             byte[] r = new byte[m];
@@ -171,11 +171,11 @@ namespace SP{
             }
             return r;
         }
-        public string ByteToHexString(byte[] b, int lengt){
+        public string ByteToHexString(byte[] b, int length){
             string str="";
-            for (int i = 0; i < lengt; i++){
-                str+=hexad_ascii((char)(b[i]>>4));
-                str+=hexad_ascii((char)(b[i]&0x0f));
+            for (int i = 0; i < length; i++){
+                str+=hex_ascii((char)(b[i]>>4));
+                str+=hex_ascii((char)(b[i]&0x0f));
                 str += (char)(' ');
             }
             return str;
@@ -196,8 +196,8 @@ namespace SP{
             string str="";
             char[] chars=s.ToCharArray();
             for (int i = 0; i < s.Length; i++){     
-                str+=hexad_ascii((char)(chars[i]>>4));
-                str+=hexad_ascii((char)(chars[i]&0x0f));
+                str+=hex_ascii((char)(chars[i]>>4));
+                str+=hex_ascii((char)(chars[i]&0x0f));
                 str += (char)(' ');
             }
             return str;
@@ -206,12 +206,12 @@ namespace SP{
             string str="";
             char[] chars=s.ToCharArray();
             for (int i = 0; i < s.Length; i++){     
-                str+=hexad_ascii((char)(chars[i]>>4));
-                str+=hexad_ascii((char)(chars[i]&0x0f));
+                str+=hex_ascii((char)(chars[i]>>4));
+                str+=hex_ascii((char)(chars[i]&0x0f));
             }
             return str;
         }
-        private char hexad_ascii(char value){
+        private char hex_ascii(char value){
             if(value<10)return (char)(value+'0');
             else return (char)(value-10+'A');
         }
@@ -221,7 +221,7 @@ namespace SP{
             else if(value<='f'&&value>='a') return (byte)(value-'a'+10);
             else return 16;
         }
-        public string hexStringDeletSpace(String s){
+        public string hexStringDeleteSpace(String s){
             string str="";
             char[] chars=s.ToCharArray();
             int i=0;
@@ -252,7 +252,7 @@ namespace SP{
             System.DateTime now = DateTime.Now;
             richTextBoxStatus.Text += now.ToString("->HH:mm:ss.fff");
             richTextBoxStatus.Text +=str;
-            richTextBoxStatus.Text +=hexad_to_strin_space(by, by.Length);
+            richTextBoxStatus.Text +=hex_to_string_space(by, by.Length);
             richTextBoxStatus.Text += "\r\n";
         }
         private void display_msg(string str){
@@ -266,14 +266,14 @@ namespace SP{
             System.DateTime now = DateTime.Now;
             richTextBoxStatus.Text += now.ToString("->HH:mm:ss.fff");
             richTextBoxStatus.Text +=" T: ";
-            richTextBoxStatus.Text +=hexad_to_strin_space(tBuf, tNum);
+            richTextBoxStatus.Text +=hex_to_string_space(tBuf, tNum);
             richTextBoxStatus.Text += "\r\n";
         }
         private void display_rBuf(object sender){
             System.DateTime now = DateTime.Now;
             richTextBoxStatus.Text += now.ToString("->HH:mm:ss.fff");
             richTextBoxStatus.Text +=" R: ";
-            richTextBoxStatus.Text +=hexad_to_strin_space(rBuf,rNum);
+            richTextBoxStatus.Text +=hex_to_string_space(rBuf,rNum);
             richTextBoxStatus.Text += "\r\n";
         }
         private void modbusPresetSingleReg(int add,int data){
@@ -292,7 +292,7 @@ namespace SP{
 
         private void buttonNetSearch_Click(object sender, EventArgs e){
             byte[] byteBuffer;
-            if(!updThreaRun){
+            if(!udpThreadRun){
                 System.Net.IPAddress ip;
                 try{
                     ip=(System.Net.IPAddress)System.Net.IPAddress.Parse(comboBoxLocalIP.Text);
@@ -304,12 +304,12 @@ namespace SP{
                 }
             }
             byteBuffer=(new byte[3] { 83, 80,0});
-            if(!updThreaRun){
-                System.Threading.ParameterizedThreadStart updParStart= new System.Threading.ParameterizedThreadStart(udpReceiDeal);
+            if(!udpThreadRun){
+                System.Threading.ParameterizedThreadStart updParStart= new System.Threading.ParameterizedThreadStart(udpReceiveDeal);
                 threadNetFind= new System.Threading.Thread(updParStart);//实例化 Thread进程对象，并指定该进程中执行的方法
                 threadNetFind.IsBackground = true;//设置为后台进程
                 threadNetFind.Start(udpClient);//udpClient 作为方法参数传递
-                updThreaRun=true;
+                udpThreadRun=true;
             }
             try{
                 udpClient.Send(byteBuffer, byteBuffer.Length, serverEndPoint);
@@ -317,14 +317,14 @@ namespace SP{
                 display_msg("网络异常");
                 threadNetFind.Abort();
                 udpClient.Close();
-                updThreaRun=false;
+                udpThreadRun=false;
             }
         }
-        private void udpReceiAnaly(byte[] rB){
+        private void udpReceiveAnalyze(byte[] rB){
             bool myMsg=false;    
             if(rB.Length<3)return;
             byte[] mac=new byte[6];
-            mac=getSelecDevMac_2();
+            mac=getSelectedDevMacQuiet();
             if(mac!=null)myMsg=mac.SequenceEqual(rB.Skip(3).Take(6).ToArray());
             if(rB.Length==170&&rB[0]==83&&rB[1]==80&&rB[2]==1){//查找设备的应答
                 if(is_new_netDev(rB)){
@@ -335,9 +335,9 @@ namespace SP{
                 display_msg("网络参数设置成功");
             }                                        //接下来是收到端口命令
             else if(myMsg&&rB[0]==83&&rB[1]==80&&rB[2]==9&&rB.Length>164+3){//本机查询端口得到的信息
-                portSettiDispl(rB);
+                portSettingsDisplay(rB);
                 display_msg("读取成功");        
-                buttonChang(rB[11]);
+                buttonChange(rB[11]);
                 sendAppCmd(getHeartReadCmd(rB[11]));
                 lastCmd=1;
             }else if(myMsg&&rB[0]==83&&rB[1]==80){
@@ -348,7 +348,7 @@ namespace SP{
                 }
                 if(rB[2]==0xF1){
                     if(lastCmd==1){
-                        heartSettiDispl(rB);
+                        heartSettingsDisplay(rB);
                     }
                     lastCmd=0;
                     display_msg("命令成功");
@@ -356,17 +356,17 @@ namespace SP{
             }
         }
         //创建网络udpClient线程，开启时将线程设置为后台线程
-        private void udpReceiDeal(Object socketclientpara){
+        private void udpReceiveDeal(Object socketclientpara){
             System.Net.Sockets.UdpClient receive= socketclientpara as System.Net.Sockets.UdpClient;
             System.Net.IPEndPoint remote= new System.Net.IPEndPoint(System.Net.IPAddress.Any, 1092);
             try
             {
                 while (true){
-                    byte[] byteRecei=receive.Receive(ref remote);
+                    byte[] byteReceived=receive.Receive(ref remote);
                     this.Invoke(new EventHandler(delegate
                     {
-                        display_byte(byteRecei," eR: ");
-                        udpReceiAnaly(byteRecei);
+                        display_byte(byteReceived," eR: ");
+                        udpReceiveAnalyze(byteReceived);
                     }));
                 }
             }
@@ -374,7 +374,7 @@ namespace SP{
             {
                 this.Invoke(new EventHandler(delegate
                 {
-                    updThreaRun=false;//接收已结束，再次搜索时重新开始
+                    udpThreadRun=false;//接收已结束，再次搜索时重新开始
                     display_msg("搜索异常");
                 }));
             }
@@ -388,8 +388,8 @@ namespace SP{
                     //NetDevNum表示下一个可存放位置的标志，所以更新时先判断更新行是不是选定行
                     this.Invoke(new EventHandler(delegate{
                         int row=dataGridViewNetDev.SelectedRows.Count==1?dataGridViewNetDev.SelectedRows[0].Index:-1;
-                        if(row==i)netDevSettiDispl(rd);
-                        dataGridViewUpdat(i,rd);
+                        if(row==i)netDevSettingsDisplay(rd);
+                        dataGridViewUpdate(i,rd);
                     }));
                     return false;
                 }
@@ -397,16 +397,16 @@ namespace SP{
             if(NetDevNum>=NetDevData.Length/170||NetDevNum>=dataGridViewNetDev.Rows.Count)return false;
             this.Invoke(new EventHandler(delegate
             {//选中第一行，行切换触发，直接更新
-                if(NetDevNum==0)netDevSettiDispl(rd);
+                if(NetDevNum==0)netDevSettingsDisplay(rd);
             }));
             Buffer.BlockCopy(rd,0,NetDevData,NetDevNum*170,170);
             NetDevNum++;
             return true;
         }
-        private int strin_lengt(byte[] strin,byte end_char){
+        private int string_length(byte[] str,byte end_char){
             int i=0;
-            while(strin[i]!=end_char){
-                i++;if(i==strin.Length)return 0;
+            while(str[i]!=end_char){
+                i++;if(i==str.Length)return 0;
             }
             return i;
         }
@@ -420,7 +420,7 @@ namespace SP{
             //备注：Skip和Take方法只是简单地操作索引，它们并不创建数组的深拷贝。
             // 如果你需要一个新的拷贝，应该将结果转换为数组或列表
             byte[] oldStr=rd.Skip(41).Take(38).ToArray();
-            byte[] newStr=oldStr.Skip(0).Take(strin_lengt(oldStr,0)).ToArray();
+            byte[] newStr=oldStr.Skip(0).Take(string_length(oldStr,0)).ToArray();
             dataGridViewNetDev.Rows[d].Cells[0].Value = System.Text.Encoding.ASCII.GetString(newStr);
             byte[] ip=rd.Skip(3).Take(4).ToArray();
             dataGridViewNetDev.Rows[d].Cells[1].Value=ipByteToString(ip);
@@ -429,14 +429,14 @@ namespace SP{
             byte i=rd[106];//版本
             dataGridViewNetDev.Rows[d].Cells[3].Value=i.ToString();
         }
-        private void dataGridViewUpdat(int line,byte[] rd){
+        private void dataGridViewUpdate(int line,byte[] rd){
             byte[] oldStr=rd.Skip(41).Take(38).ToArray();
-            byte[] newStr=oldStr.Skip(0).Take(strin_lengt(oldStr,0)).ToArray();
+            byte[] newStr=oldStr.Skip(0).Take(string_length(oldStr,0)).ToArray();
             dataGridViewNetDev.Rows[line].Cells[0].Value = System.Text.Encoding.ASCII.GetString(newStr);
             byte[] ip=rd.Skip(3).Take(4).ToArray();
             dataGridViewNetDev.Rows[line].Cells[1].Value=ipByteToString(ip);
         }
-        private void netDevSettiDispl(byte[] dd){
+        private void netDevSettingsDisplay(byte[] dd){
             if(dd[59]==0)radioButtonManualIP.Checked=true;
             else radioButtonAutoIP.Checked=true;
             byte[] ip=dd.Skip(3).Take(4).ToArray();
@@ -448,10 +448,10 @@ namespace SP{
             ip=dd.Skip(65).Take(4).ToArray();
             textBoxDevDNS.Text=ipByteToString(ip);
             byte[] oldStr=dd.Skip(41).Take(38).ToArray();
-            byte[] newStr=oldStr.Skip(0).Take(strin_lengt(oldStr,0)).ToArray();
+            byte[] newStr=oldStr.Skip(0).Take(string_length(oldStr,0)).ToArray();
             textBoxDevName.Text = System.Text.Encoding.ASCII.GetString(newStr);
         }
-        private byte[] netDevSettiUpdat(byte[] sd){
+        private byte[] netDevSettingsUpdate(byte[] sd){
             sd[2]=2;
             if(radioButtonManualIP.Checked)sd[59]=0;
             else sd[59]=1;
@@ -554,7 +554,7 @@ namespace SP{
             int i=dataGridViewNetDev.SelectedRows[0].Index;//选中行号
             if(i<NetDevNum){
                 byte[] byteNetDevSet=NetDevData.Skip(i*170).Take(170).ToArray();
-                byte[] sendNetDevPara=netDevSettiUpdat(byteNetDevSet);
+                byte[] sendNetDevPara=netDevSettingsUpdate(byteNetDevSet);
                 udpClient.Send(sendNetDevPara, sendNetDevPara.Length, serverEndPoint);
                 display_byte(sendNetDevPara," eT: ");
             }
@@ -563,7 +563,7 @@ namespace SP{
             if(dataGridViewNetDev.SelectedRows.Count!=1)return;
             if(NetDevNum!=0){
                 int i=dataGridViewNetDev.SelectedRows[0].Index;
-                netDevSettiDispl(NetDevData.Skip(i*170).Take(170).ToArray());
+                netDevSettingsDisplay(NetDevData.Skip(i*170).Take(170).ToArray());
             }
         }
 
@@ -573,7 +573,7 @@ namespace SP{
 		    return currentTime.ToString("->HH:mm:ss.fff");
         }
 
-        private byte[] getSelecDevMac_2(){
+        private byte[] getSelectedDevMacQuiet(){
             if(dataGridViewNetDev.SelectedRows.Count!=1){
                 return null;
             }
@@ -588,7 +588,7 @@ namespace SP{
                 return null;
             }
         }
-        private byte[] getSelecDevMac(){
+        private byte[] getSelectedDevMac(){
             if(dataGridViewNetDev.SelectedRows.Count!=1){
                 richTextBoxStatus.Text+="请只选中一个设备\r\n";
                 return null;
@@ -609,7 +609,7 @@ namespace SP{
 
         private void sendPortWrite(int pn){
             byte[] mac;
-            mac=getSelecDevMac();
+            mac=getSelectedDevMac();
             if(mac==null)return;
             //-------------------------------------
             byte[] cmd=new byte[584];
@@ -704,7 +704,7 @@ namespace SP{
             byte[] sendByte=new byte[12] { 83, 80,8,0,0,0,0,0,0 , 0,1,0};
             sendByte[11]=(byte)pn;
             byte[] mac;
-            mac=getSelecDevMac();
+            mac=getSelectedDevMac();
             if(mac!=null){
                 for(int i=0;i<6;i++)sendByte[3+i]=mac[i];
                 udpClient.Send(sendByte, sendByte.Length, serverEndPoint);
@@ -719,7 +719,7 @@ namespace SP{
             bByte[1]=80;
             bByte[2]=0xF0;
             byte[] mac;
-            mac=getSelecDevMac();
+            mac=getSelectedDevMac();
             if(mac!=null){
                 for(int i=0;i<6;i++)bByte[3+i]=mac[i];
                 bByte[3+6]=(byte)(str.Length>>8);
@@ -756,7 +756,7 @@ namespace SP{
         private void buttonRead8_Click(object sender, EventArgs e){
             sendPortReadCmd(7);
         }
-        private void portSettiDispl(byte[] pd){
+        private void portSettingsDisplay(byte[] pd){
             int i=pd[12];//cmd.deviceCfg.band
             if(i>6)i=6;
             comboBoxProtoType.SelectedIndex=i;
@@ -765,8 +765,8 @@ namespace SP{
             comboBoxStopBit.SelectedIndex=(int)(u>>4)&0x03;
             comboBoxParity.SelectedIndex=(int)(u>>6)&0x03;
             //下方是多个控件对应一个字节的全部或部分情况
-            int frameSpac=pd[14];
-            textBoxFrameSpace.Text=frameSpac.ToString();//cmd.deviceCfg.bytesSpace;
+            int frameSpace=pd[14];
+            textBoxFrameSpace.Text=frameSpace.ToString();//cmd.deviceCfg.bytesSpace;
             int devUseMode=pd[15]&0x0F;
             if(devUseMode>2)devUseMode=0;
             comboBoxUartUse.SelectedIndex=devUseMode;
@@ -775,7 +775,7 @@ namespace SP{
             comboBoxUartDataBit.SelectedIndex=uartBit;
             if(pd[164]==1)checkBoxRTUTCP.Checked=true;
             else checkBoxRTUTCP.Checked=false;
-            int autoDataPeriod=u16_compo(pd[164+2],pd[164+3]);
+            int autoDataPeriod=u16_compose(pd[164+2],pd[164+3]);
             autoDataPeriod*=100;//1mS
             textBoxAutoTime.Text=autoDataPeriod.ToString();
             string reStr;
@@ -800,32 +800,32 @@ namespace SP{
             string dests="";
             string destP="";
             byte[] tempByte=pd.Skip(19).Take(3+12+38).ToArray();
-            int len=strin_lengt(tempByte,0);
+            int len=string_length(tempByte,0);
             byte[] destIpPort=tempByte.Skip(0).Take(len).ToArray();
             if(destIpPort.Length!=0){
-                i=strin_lengt(destIpPort,44);//','的ASCII码为44
+                i=string_length(destIpPort,44);//','的ASCII码为44
                 dests=System.Text.Encoding.ASCII.GetString(destIpPort.Skip(0).Take(i).ToArray());
                 destP=System.Text.Encoding.ASCII.GetString(destIpPort.Skip(i+1).Take(len-i-1).ToArray());
             }
             textBoxDestination.Text=dests;
             textBoxDestinationPort.Text=destP;
-            ushort localPort=(ushort)u16_compo(pd[17],pd[16]);
+            ushort localPort=(ushort)u16_compose(pd[17],pd[16]);
             textBoxLocalPort.Text=localPort.ToString();
             //mqtt
             tempByte=pd.Skip(19+59).Take(122).ToArray();
-            byte[] newStr=tempByte.Skip(0).Take(strin_lengt(tempByte,0)).ToArray();
+            byte[] newStr=tempByte.Skip(0).Take(string_length(tempByte,0)).ToArray();
             textBoxMqttClientID.Text=System.Text.Encoding.ASCII.GetString(newStr);
             tempByte=pd.Skip(19+59+122).Take(64).ToArray();
-            newStr=tempByte.Skip(0).Take(strin_lengt(tempByte,0)).ToArray();
+            newStr=tempByte.Skip(0).Take(string_length(tempByte,0)).ToArray();
             textBoxMqttUserName.Text=System.Text.Encoding.ASCII.GetString(newStr);
             tempByte=pd.Skip(19+59+122+64).Take(64).ToArray();
-            newStr=tempByte.Skip(0).Take(strin_lengt(tempByte,0)).ToArray();
+            newStr=tempByte.Skip(0).Take(string_length(tempByte,0)).ToArray();
             textBoxKey.Text=System.Text.Encoding.ASCII.GetString(newStr);
             tempByte=pd.Skip(328).Take(128).ToArray();
-            newStr=tempByte.Skip(0).Take(strin_lengt(tempByte,0)).ToArray();
+            newStr=tempByte.Skip(0).Take(string_length(tempByte,0)).ToArray();
             textBoxPublish.Text=System.Text.Encoding.ASCII.GetString(newStr);
             tempByte=pd.Skip(456).Take(128).ToArray();
-            newStr=tempByte.Skip(0).Take(strin_lengt(tempByte,0)).ToArray();
+            newStr=tempByte.Skip(0).Take(string_length(tempByte,0)).ToArray();
             textBoxSubscribe.Text=System.Text.Encoding.ASCII.GetString(newStr);
             i=pd[72];
             if(i>2)i=0;
@@ -833,19 +833,19 @@ namespace SP{
             i=pd[73];
             if(i>2)i=0;
             comboBoxSubscribeQ.SelectedIndex=i;
-            ushort mqttPingPeri=(ushort)u16_compo(pd[77],pd[76]);
-            textBoxPingPeriod.Text=mqttPingPeri.ToString();
+            ushort mqttPingPeriod=(ushort)u16_compose(pd[77],pd[76]);
+            textBoxPingPeriod.Text=mqttPingPeriod.ToString();
             //http
             
             tempByte=pd.Skip(328).Take(128).ToArray();
-            newStr=tempByte.Skip(0).Take(strin_lengt(tempByte,0)).ToArray();
+            newStr=tempByte.Skip(0).Take(string_length(tempByte,0)).ToArray();
             textBoxHttpURL.Text=System.Text.Encoding.ASCII.GetString(newStr);
         }
-        private void heartSettiDispl(byte[] pd){
+        private void heartSettingsDisplay(byte[] pd){
             if(pd.Length!=156){display_msg("长度不对");return;}
             string s=System.Text.Encoding.UTF8.GetString(pd.Skip(11).Take(143).ToArray());
             byte[] strByte=HexStringToByte(s);
-            textBoxHeartTime.Text=u16_compo(strByte[5],strByte[6]).ToString();
+            textBoxHeartTime.Text=u16_compose(strByte[5],strByte[6]).ToString();
             if(checkBoxHeartHEX.Checked){
                 textBoxHeartData.Text = System.Text.Encoding.UTF8.GetString(pd.Skip(35).Take(strByte[7]*3).ToArray());
             }else{
@@ -927,7 +927,7 @@ namespace SP{
             labelCOM.Text=labelCOM.Text.Remove(4)+ss;
             labelHttp.Text=labelHttp.Text.Remove(6)+ss;
         }
-        private void buttonChang(int c){
+        private void buttonChange(int c){
             c++;
             buttonRead1.BackColor=Color.WhiteSmoke;
             buttonRead2.BackColor=Color.WhiteSmoke;
@@ -1026,7 +1026,7 @@ namespace SP{
                         byte[] crc_2u=ModbusCrc16.ComputeBytes(dataTra);
                         l=ByteToHexString(crc_2u,2);
                     }else if(textBoxAutoData.Text.Substring(0,1).Equals(":")){//LRC校验
-                        byte[] dataTra=HexStringToByte2(textBoxAutoData.Text.Substring(1,ss-3));
+                        byte[] dataTra=HexStringToByteNoSpace(textBoxAutoData.Text.Substring(1,ss-3));
                         byte  sum=0;
                         int i;
                         for(i=0;i<dataTra.Length;i++)sum+=dataTra[i];
@@ -1052,7 +1052,7 @@ namespace SP{
             int m=1024+48*c;
             str=str.Replace("x",m.ToString("x4"));
             if(checkBoxHeartHEX.Checked){
-                dataStr=hexStringDeletSpace(textBoxHeartData.Text);
+                dataStr=hexStringDeleteSpace(textBoxHeartData.Text);
             }else{
                 dataStr=StringToHexStringNoSpace(textBoxHeartData.Text);
             }
