@@ -46,8 +46,7 @@ namespace SP{
             for (int i = 0; i < activeNetworkInterfaces.Length; i++){
                 foreach (var addr in activeNetworkInterfaces[i].GetIPProperties().UnicastAddresses){
                     if (addr.Address.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork){//判断地址是否使用ipv4
-                        string ipString=addr.Address.ToString();
-                        comboBoxLocalIP.Items.Add(ipString);
+                        comboBoxLocalIP.Items.Add(addr.Address.ToString());
                     }
                 }
             }
@@ -176,7 +175,7 @@ namespace SP{
             for (int i = 0; i < length; i++){
                 str+=hex_ascii((char)(b[i]>>4));
                 str+=hex_ascii((char)(b[i]&0x0f));
-                str += (char)(' ');
+                str += ' ';
             }
             return str;
         }
@@ -198,7 +197,7 @@ namespace SP{
             for (int i = 0; i < s.Length; i++){     
                 str+=hex_ascii((char)(chars[i]>>4));
                 str+=hex_ascii((char)(chars[i]&0x0f));
-                str += (char)(' ');
+                str += ' ';
             }
             return str;
         }
@@ -295,7 +294,7 @@ namespace SP{
             if(!udpThreadRun){
                 System.Net.IPAddress ip;
                 try{
-                    ip=(System.Net.IPAddress)System.Net.IPAddress.Parse(comboBoxLocalIP.Text);
+                    ip=System.Net.IPAddress.Parse(comboBoxLocalIP.Text);
                     if(udpClient!=null)udpClient.Close();//关闭已停止的接收线程的端口
                     udpClient= new System.Net.Sockets.UdpClient(new System.Net.IPEndPoint(ip, 1092) );
                 }catch{
@@ -305,8 +304,7 @@ namespace SP{
             }
             byteBuffer=(new byte[3] { 83, 80,0});
             if(!udpThreadRun){
-                System.Threading.ParameterizedThreadStart updParStart= new System.Threading.ParameterizedThreadStart(udpReceiveDeal);
-                threadNetFind= new System.Threading.Thread(updParStart);//实例化 Thread进程对象，并指定该进程中执行的方法
+                threadNetFind= new System.Threading.Thread(udpReceiveDeal);//实例化 Thread进程对象，并指定该进程中执行的方法
                 threadNetFind.IsBackground = true;//设置为后台进程
                 threadNetFind.Start(udpClient);//udpClient 作为方法参数传递
                 udpThreadRun=true;
@@ -323,8 +321,7 @@ namespace SP{
         private void udpReceiveAnalyze(byte[] rB){
             bool myMsg=false;    
             if(rB.Length<3)return;
-            byte[] mac=new byte[6];
-            mac=getSelectedDevMacQuiet();
+            byte[] mac=getSelectedDevMacQuiet();
             if(mac!=null)myMsg=mac.SequenceEqual(rB.Skip(3).Take(6).ToArray());
             if(rB.Length==170&&rB[0]==83&&rB[1]==80&&rB[2]==1){//查找设备的应答
                 if(is_new_netDev(rB)){
@@ -411,9 +408,7 @@ namespace SP{
             return i;
         }
         private string ipByteToString(byte[] ipByte){
-            System.Net.IPAddress ipAddress = new System.Net.IPAddress(ipByte);
-            string ipAddressString  = ipAddress.ToString();
-            return ipAddressString;
+            return new System.Net.IPAddress(ipByte).ToString();
         }
         private void newNetDevAdd(byte[] rd){
             int d=NetDevNum-1;
@@ -568,9 +563,7 @@ namespace SP{
         }
 
         private string GetCurrentTime( ){
-            DateTime currentTime=new DateTime();
-		    currentTime = DateTime.Now; 
-		    return currentTime.ToString("->HH:mm:ss.fff");
+		    return DateTime.Now.ToString("->HH:mm:ss.fff");
         }
 
         private byte[] getSelectedDevMacQuiet(){
@@ -626,7 +619,7 @@ namespace SP{
             cmd[3+9+1]|=(byte)(comboBoxParity.SelectedIndex<<6);
             cmd[3+9+2]=(byte)Convert.ToUInt16(textBoxFrameSpace.Text);
             cmd[3+9+3]=(byte)comboBoxUartUse.SelectedIndex;
-            cmd[3+9+3]|=(byte)((byte)comboBoxUartDataBit.SelectedIndex<<4);
+            cmd[3+9+3]|=(byte)(comboBoxUartDataBit.SelectedIndex<<4);
             if(checkBoxRTUTCP.Checked)cmd[164]=1;
             uint d=Convert.ToUInt16(textBoxAutoTime.Text);
             d/=100;//0.1秒
